@@ -1,0 +1,7 @@
+namespace ConfigEditor
+{
+    /// <summary>
+    /// Parameterless callback delegate.
+    /// </summary>
+    internal delegate void EmptyHandler();
+}
