@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DataHolders;
-using Common;
+using static Common;
 
 namespace ConfigEditor
 {
@@ -43,22 +43,22 @@ namespace ConfigEditor
             InitializeComponent();
             // Each mode button is usable only when its feature is available. When exactly one
             // feature is available, only one button can be chosen and the group is hidden below.
-            m_rbtn_conv_and_creat.Enabled = Common.Common.IsConversionEnabled() && Common.Common.IsCreationEnabled();
-            m_rbtn_conversion.Enabled = Common.Common.IsConversionEnabled();
-            m_rbtn_creation.Enabled = Common.Common.IsCreationEnabled();
+            m_rbtn_conv_and_creat.Enabled = Common.IsConversionEnabled() && Common.IsCreationEnabled();
+            m_rbtn_conversion.Enabled = Common.IsConversionEnabled();
+            m_rbtn_creation.Enabled = Common.IsCreationEnabled();
 
             // The range is set before UpdateControls assigns a stored priority. A stored value
             // outside priority_min..priority_max makes that assignment throw
             // ArgumentOutOfRangeException.
-            m_nud_priority.Maximum = Common.Common.priority_max;
-            m_nud_priority.Minimum = Common.Common.priority_min;
+            m_nud_priority.Maximum = Common.priority_max;
+            m_nud_priority.Minimum = Common.priority_min;
 
-            if (!Common.Common.IsCreationEnabled())
+            if (!Common.IsCreationEnabled())
             {
                 m_pnl_creation.Visible = false;
             }
             
-            if (!Common.Common.IsConversionEnabled())
+            if (!Common.IsConversionEnabled())
             {
                 m_pnl_conversion.Visible = false;
                 // The creation panel moves up into the hidden conversion panel's slot so no gap is
@@ -68,7 +68,7 @@ namespace ConfigEditor
 
             // With only one mode possible, there is nothing to choose, so the group is hidden and
             // the priority group shifts left into its place.
-            if(!Common.Common.IsConversionEnabled() ||!Common.Common.IsCreationEnabled())
+            if(!Common.IsConversionEnabled() ||!Common.IsCreationEnabled())
             {
                 m_grbx_processing_type.Visible = false;
                 m_grbx_priority.Left = m_grbx_processing_type.Left;
@@ -135,20 +135,20 @@ namespace ConfigEditor
             m_chkbox_subdir_monitor.Checked = Data.m_subdir_monitoring.Value;
             m_chkbox_custom_ticket_enabled.Checked = Data.m_custom_ticket_enabled.Value;
 
-            if (Common.Common.IsConversionEnabled() && Common.Common.IsCreationEnabled())
+            if (Common.IsConversionEnabled() && Common.IsCreationEnabled())
             {
                 // A stored mode outside the three known values throws at the default case.
-                Common.Common.InOutDirectoryMode mode = (Common.Common.InOutDirectoryMode)((XmlIntHolder)Data.m_mode).Value;
+                Common.InOutDirectoryMode mode = (Common.InOutDirectoryMode)((XmlIntHolder)Data.m_mode).Value;
 
                 switch (mode)
                 {
-                    case Common.Common.InOutDirectoryMode.ConversionAndCreation:
+                    case Common.InOutDirectoryMode.ConversionAndCreation:
                         m_rbtn_conv_and_creat.Checked = true;
                         break;
-                    case Common.Common.InOutDirectoryMode.ConversionOnly:
+                    case Common.InOutDirectoryMode.ConversionOnly:
                         m_rbtn_conversion.Checked = true;
                         break;
-                    case Common.Common.InOutDirectoryMode.CreationOnly:
+                    case Common.InOutDirectoryMode.CreationOnly:
                         m_rbtn_creation.Checked = true;
                         break;
                     default:
@@ -160,11 +160,11 @@ namespace ConfigEditor
                 // With one feature available, the stored mode is ignored. Checking the button
                 // raises its handler, which overwrites m_mode with that mode. With no feature
                 // available, no button is checked, and UpdateData then throws.
-                if (Common.Common.IsConversionEnabled())
+                if (Common.IsConversionEnabled())
                 {
                     m_rbtn_conversion.Checked = true;
                 }
-                else if (Common.Common.IsCreationEnabled())
+                else if (Common.IsCreationEnabled())
                 {
                     m_rbtn_creation.Checked = true;
                 }
@@ -176,14 +176,14 @@ namespace ConfigEditor
             {
                 m_chkbox_input_output_the_same_on.Enabled = false;
                 m_output_dir.Enabled = true;
-                m_pnl_conversion.Enabled = Common.Common.IsConversionEnabled();
-                m_pnl_creation.Enabled = Common.Common.IsCreationEnabled();
+                m_pnl_conversion.Enabled = Common.IsConversionEnabled();
+                m_pnl_creation.Enabled = Common.IsCreationEnabled();
             }
             else if (m_rbtn_conversion.Checked)
             {
                 m_chkbox_input_output_the_same_on.Enabled = true;
                 m_output_dir.Enabled = !m_chkbox_input_output_the_same_on.Checked;
-                m_pnl_conversion.Enabled = Common.Common.IsConversionEnabled();
+                m_pnl_conversion.Enabled = Common.IsConversionEnabled();
                 m_pnl_creation.Enabled = false;
             }
             else if (m_rbtn_creation.Checked)
@@ -191,7 +191,7 @@ namespace ConfigEditor
                 m_chkbox_input_output_the_same_on.Enabled = true;
                 m_output_dir.Enabled = !m_chkbox_input_output_the_same_on.Checked;
                 m_pnl_conversion.Enabled = false;
-                m_pnl_creation.Enabled = Common.Common.IsCreationEnabled();
+                m_pnl_creation.Enabled = Common.IsCreationEnabled();
             }
         }
 
@@ -212,15 +212,15 @@ namespace ConfigEditor
 
             if (m_rbtn_conv_and_creat.Checked)
             {
-                ((XmlIntHolder)Data.m_mode).Value = (int)Common.Common.InOutDirectoryMode.ConversionAndCreation;
+                ((XmlIntHolder)Data.m_mode).Value = (int)Common.InOutDirectoryMode.ConversionAndCreation;
             }
             else if (m_rbtn_conversion.Checked)
             {
-                ((XmlIntHolder)Data.m_mode).Value = (int)Common.Common.InOutDirectoryMode.ConversionOnly;
+                ((XmlIntHolder)Data.m_mode).Value = (int)Common.InOutDirectoryMode.ConversionOnly;
             }
             else if (m_rbtn_creation.Checked)
             {
-                ((XmlIntHolder)Data.m_mode).Value = (int)Common.Common.InOutDirectoryMode.CreationOnly;
+                ((XmlIntHolder)Data.m_mode).Value = (int)Common.InOutDirectoryMode.CreationOnly;
             }
             else
             {
@@ -260,7 +260,7 @@ namespace ConfigEditor
                 m_output_dir.Enabled = true;
                 m_pnl_conversion.Enabled = true;
                 m_pnl_creation.Enabled = true;
-                ((XmlIntHolder)Data.m_mode).Value = (int)Common.Common.InOutDirectoryMode.ConversionAndCreation;
+                ((XmlIntHolder)Data.m_mode).Value = (int)Common.InOutDirectoryMode.ConversionAndCreation;
             }
         }
         private void m_rbtn_conversion_Changed(object sender, EventArgs e)
@@ -271,7 +271,7 @@ namespace ConfigEditor
                 m_output_dir.Enabled = !m_chkbox_input_output_the_same_on.Checked;
                 m_pnl_conversion.Enabled = true;
                 m_pnl_creation.Enabled = false;
-                ((XmlIntHolder)Data.m_mode).Value = (int)Common.Common.InOutDirectoryMode.ConversionOnly;
+                ((XmlIntHolder)Data.m_mode).Value = (int)Common.InOutDirectoryMode.ConversionOnly;
             }
         }
         private void m_rbtn_creation_Changed(object sender, EventArgs e)
@@ -282,7 +282,7 @@ namespace ConfigEditor
                 m_output_dir.Enabled = !m_chkbox_input_output_the_same_on.Checked;
                 m_pnl_conversion.Enabled = false;
                 m_pnl_creation.Enabled = true;
-                ((XmlIntHolder)Data.m_mode).Value = (int)Common.Common.InOutDirectoryMode.CreationOnly;
+                ((XmlIntHolder)Data.m_mode).Value = (int)Common.InOutDirectoryMode.CreationOnly;
             }
         }
         /// <summary>

@@ -33,7 +33,7 @@ namespace ConfigEditor
       m_name = new XmlStringHolder(xml_node, Common.xml_tag_cfg_name);
 
       // A missing on element is created and set to true.
-      if (Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_on, XmlNodeType.Element, ref m_on))
+      if (Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_on, XmlNodeType.Element, out m_on))
       {
         m_on.Value = true;
       }

@@ -37,7 +37,7 @@ namespace ConfigEditor
 
       // If the on element is missing it is created and set to true, so older files open with this
       // node enabled.
-      if (DataHolders.Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_on, XmlNodeType.Element, ref m_on))
+      if (DataHolders.Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_on, XmlNodeType.Element, out m_on))
       {
         m_on.Value = true;
       }
@@ -47,7 +47,7 @@ namespace ConfigEditor
 
       // A missing scan interval is created with the default value; the min/max check applies
       // either way.
-      if (DataHolders.Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_scan_interval, XmlNodeType.Element, ref m_scan_interval))
+      if (DataHolders.Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_scan_interval, XmlNodeType.Element, out m_scan_interval))
       {
         m_scan_interval.Value = Common.scan_interval_default;
       }
@@ -55,7 +55,7 @@ namespace ConfigEditor
         
 
       // A missing priority starts at the lowest allowed value.
-      if( DataHolders.Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_priority, XmlNodeType.Element, ref m_priority))
+      if( DataHolders.Util.CreateXmlNodeAndXmlHolder(xml_node, Common.xml_tag_cfg_priority, XmlNodeType.Element, out m_priority))
       {
         m_priority.Value = Common.priority_min;
       }

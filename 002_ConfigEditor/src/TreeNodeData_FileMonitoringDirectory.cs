@@ -322,14 +322,14 @@ namespace ConfigEditor
       // Ticket paths are checked only if the feature is enabled and the mode covers that feature.
       Common.InOutDirectoryMode mode = (Common.InOutDirectoryMode)m_mode.Value;
       if (Common.IsConversionEnabled() &&
-        (mode == Common.InOutDirectoryMode.Normal ||
+        (mode == Common.InOutDirectoryMode.ConversionAndCreation ||
           mode == Common.InOutDirectoryMode.ConversionOnly))
       {
         m_ConversionTicketFilePath.IsValid(m_validating_results);
         m_ConversionLimitsTicketFilePath.IsValid(m_validating_results);
       }
       if (Common.IsCreationEnabled() &&
-        (mode == Common.InOutDirectoryMode.Normal ||
+        (mode == Common.InOutDirectoryMode.ConversionAndCreation ||
            mode == Common.InOutDirectoryMode.CreationOnly))
       {
         m_CreationTicketFilePath.IsValid(m_validating_results);

@@ -79,7 +79,15 @@ namespace DataHolders
         {
             // Overload for callers that do not need to know whether a node was created.
             bool nouse = false;
-            return CreateOrFindXmlNode(parent, node_name, type, ref nouse);
+            return CreateOrFindXmlNode(parent, node_name, type, out nouse);
+        }
+
+        /// <summary>
+        /// Element form: finds or creates the child element node_name.
+        /// </summary>
+        public static XmlNode CreateOrFindXmlNode(XmlNode parent, string node_name)
+        {
+            return CreateOrFindXmlNode(parent, node_name, XmlNodeType.Element);
         }
 
         /// <summary>
@@ -87,7 +95,7 @@ namespace DataHolders
         /// setting node_created to true only in that case.
         /// </summary>
         public static XmlNode CreateOrFindXmlNode(XmlNode parent, string node_name, XmlNodeType type,
-                                                  ref bool node_created)
+                                                  out bool node_created)
         {
             XmlNode found_node = null;
             node_created = false;
@@ -143,18 +151,27 @@ namespace DataHolders
         }
 
         /// <summary>
-        /// Same as above, but hands the holder back through the ref parameter and returns whether
+        /// Element form of the above.
+        /// </summary>
+        public static T_XmlHolder CreateXmlNodeAndXmlHolder<T_XmlHolder>(XmlNode parent, string node_name)
+            where T_XmlHolder : class
+        {
+            return CreateXmlNodeAndXmlHolder<T_XmlHolder>(parent, node_name, XmlNodeType.Element);
+        }
+
+        /// <summary>
+        /// Same as above, but hands the holder back through the out parameter and returns whether
         /// the node had to be created.
         /// </summary>
         public static bool CreateXmlNodeAndXmlHolder<T_XmlHolder>(
             XmlNode parent,
             string node_name,
             XmlNodeType type,
-            ref T_XmlHolder holder)
+            out T_XmlHolder holder)
             where T_XmlHolder : class
         {
             bool node_create = false;
-            XmlNode node = CreateOrFindXmlNode(parent, node_name, type, ref node_create);
+            XmlNode node = CreateOrFindXmlNode(parent, node_name, type, out node_create);
             holder = Activator.CreateInstance(typeof (T_XmlHolder), parent, node_name) as T_XmlHolder;
             return node_create;
         }

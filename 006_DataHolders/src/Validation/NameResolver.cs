@@ -33,9 +33,8 @@ namespace Validation
         public string FindName(object ob)
         {
             // Returns an empty string when the object is unknown.
-            string found_name = "";
-            m_dictionary.TryGetValue(ob, out found_name);
-            return found_name;
+            string found_name;
+            return m_dictionary.TryGetValue(ob, out found_name) ? found_name : "";
         }
 
         public bool FindName(object ob, out string name)
@@ -44,10 +43,6 @@ namespace Validation
         }
 
 
-        /// <summary>
-        /// SortedDictionary orders keys with the default comparer, so keys must implement
-        /// IComparable or lookups throw.
-        /// </summary>
-        private SortedDictionary<object, string> m_dictionary = new SortedDictionary<object, string>();
+        private Dictionary<object, string> m_dictionary = new Dictionary<object, string>();
     }
 }

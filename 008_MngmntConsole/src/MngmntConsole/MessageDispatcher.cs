@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Common;
+using static Common;
 
 namespace MngmntConsole
 {

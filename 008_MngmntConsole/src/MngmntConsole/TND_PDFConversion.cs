@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Common;
+using static Common;
 using DataHolders;
 
 namespace MngmntConsole

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
-using Common;
+using static Common;
 using DataHolders;
 using System.Drawing;
 using System.IO;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 
-using Common;
+using static Common;
 using NodeData;
 using DataHolders;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Common;
+using static Common;
 
 namespace MngmntConsole
 {
