@@ -30,12 +30,13 @@ public static class InBin
     }
 
     /// <summary>
-    /// Runs the static method body in bin/Tests.exe and fails with its output when it throws.
+    /// Runs the static method body in bin/Tests.exe and fails with its output when it throws. The
+    /// arguments follow Class:Method on the child's command line.
     /// </summary>
-    public static void Run(Action body, int timeout_seconds = 120)
+    public static void Run(Action body, int timeout_seconds = 120, string arguments = "")
     {
         ProcessStartInfo info = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
-            "\"" + typeof(InBin).Assembly.Location + "\" " + body.Method.DeclaringType.FullName + ":" + body.Method.Name);
+            "\"" + typeof(InBin).Assembly.Location + "\" " + body.Method.DeclaringType.FullName + ":" + body.Method.Name + " " + arguments);
         info.UseShellExecute = false;
         info.RedirectStandardOutput = true;
         info.RedirectStandardError = true;
