@@ -89,6 +89,10 @@ public static partial class Common
     public static readonly string xml_tag_cfg_accounts = "accounts";
     public static readonly string xml_tag_cfg_authorization = "authorization";
     public static readonly string xml_tag_cfg_binding = "binding";
+    public static readonly string xml_tag_cfg_url = "url";
+    public static readonly string xml_tag_cfg_return_address = "return_address";
+    public static readonly string xml_tag_cfg_cc_to = "cc_to";
+    public static readonly string xml_tag_cfg_send_to_cc = "send_to_cc";
     public static readonly string xml_tag_cfg_SMTP = "SMTP";
     public static readonly string xml_tag_cfg_domain = "domain";
     public static readonly string xml_tag_cfg_host_name = "host_name";

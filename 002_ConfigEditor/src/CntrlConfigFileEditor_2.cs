@@ -6,19 +6,11 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
 using System.IO;
-using Helpers;
 using System.ServiceProcess;
 using BriraTix;
 
 namespace ConfigEditor
 {
-    /// <summary>
-    /// close_form is true only when the save was started from the form-closing handler, so
-    /// subscribers can tell a save on exit from a normal save.
-    /// </summary>
-    public delegate void CurrentCfgFileSaved (bool close_form);
-
-    
     public partial class CntrlConfigFileEditor_2 : UserControl
     {
         /// <summary>
@@ -36,7 +28,7 @@ namespace ConfigEditor
             InitializeComponent ();
             FileInfo exec_file_info = new FileInfo(Application.ExecutablePath);
             // The default config path sits next to the executable.
-            m_CurrentCfgFilePath = exec_file_info.Directory + "\\" + Common.szDefaultConfigFileName;
+            m_CurrentCfgFilePath = Path.Combine(exec_file_info.DirectoryName, Common.szDefaultConfigFileName);
             // Upper-cased so save can compare paths case-insensitively, e.g. "C:\App\x.cfg"
             // becomes "C:\APP\X.CFG".
             m_CurrentCfgFilePath = m_CurrentCfgFilePath.ToUpper();
@@ -54,7 +46,7 @@ namespace ConfigEditor
 
             InitializeComponent ();
             FileInfo exec_file_info = new FileInfo(Application.ExecutablePath);
-            m_CurrentCfgFilePath = exec_file_info.Directory + "\\" + Common.szDefaultConfigFileName;
+            m_CurrentCfgFilePath = Path.Combine(exec_file_info.DirectoryName, Common.szDefaultConfigFileName);
             m_CurrentCfgFilePath = m_CurrentCfgFilePath.ToUpper();
             Application.ApplicationExit += Application_ApplicationExit;
         }

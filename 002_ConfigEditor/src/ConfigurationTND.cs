@@ -133,7 +133,7 @@ namespace ConfigEditor
 			// Default skeleton for a new configuration. The name is left empty and is filled in by
 			// the caller through GetUniqueConfigurationName, because an empty name fails
 			// validation.
-			xmlNode.InnerXml = @"<MaxOnOneTimeProcessedFiles>4</MaxOnOneTimeProcessedFiles><name></name><WhatDoWithSourceFileAfterProcessing>3</WhatDoWithSourceFileAfterProcessing><SmallFileSizeBoundary>3</SmallFileSizeBoundary><Timeout>1</Timeout><LogDir></LogDir><FailedDir></FailedDir><ProcessedDir></ProcessedDir><WorkDir></WorkDir><PDFConvertorPath></PDFConvertorPath><PostscriptConverterPath></PostscriptConverterPath><logernode><dir></dir><on>false</on></logernode><exchange><scan_interval>5</scan_interval><on>false</on></exchange><file_monitoring><on>true</on><InOutDirectories><Defaults><Out></Out><JTfile4Convertor /><Limit4Convertor /><JTfile4Creator /></Defaults></InOutDirectories></file_monitoring>";
+			xmlNode.InnerXml = @"<name></name><Input_File_Monitoring><file_monitoring><on>true</on><InOutDirectories><on>true</on><Defaults><Out></Out><JTfile4Convertor /><Limit4Convertor /><JTfile4Creator /></Defaults></InOutDirectories></file_monitoring></Input_File_Monitoring><File_processing_folders><LogDir></LogDir><FailedDir></FailedDir><ProcessedDir></ProcessedDir><WorkDir></WorkDir></File_processing_folders><Fine_tuning_processing><MaxOnOneTimeProcessedFiles>4</MaxOnOneTimeProcessedFiles><WhatDoWithSourceFileAfterProcessing>3</WhatDoWithSourceFileAfterProcessing><WhatDoWithSourceFileAfterFailed>3</WhatDoWithSourceFileAfterFailed><Timeout>1</Timeout><SmallFileSizeBoundary><value>3</value><on>false</on></SmallFileSizeBoundary></Fine_tuning_processing><Email><pop3><on>false</on></pop3></Email><MS_Exchange><exchange><on>false</on><scan_interval>5</scan_interval><priority>0</priority><accounts /></exchange><exchange2><on>false</on><certificateValidationMode>0</certificateValidationMode></exchange2></MS_Exchange>";
 
 			return	xmlNode;
 		}		//----------------------------------------------------------------------
@@ -479,9 +479,7 @@ namespace ConfigEditor
 		//-------------------------------------------------------------------------------
 		static	TreeNodeData_File_processing_folders()
 		{
-			// This reuses the file-monitoring tag, so all three sections that do this share the
-			// same m_xml_node_tag value.
-			m_xml_node_tag = Common.xml_tag_cfg_Input_File_Monitoring;
+			m_xml_node_tag = Common.xml_tag_cfg_File_processing_folders;
 			m_node_name_deafault = "Common folders";
 			m_editor = new Cntrl_File_processing_folders_Editor();
 		}
@@ -655,7 +653,7 @@ namespace ConfigEditor
 		//-------------------------------------------------------------------------------
 		static	TreeNodeData_Fine_tuning_processing()
 		{
-			m_xml_node_tag = Common.xml_tag_cfg_Input_File_Monitoring;
+			m_xml_node_tag = Common.xml_tag_cfg_Fine_tuning_processing;
 			m_node_name_deafault = "File processing options";
 			m_editor = new Cntrl_Fine_tuning_processing_Editor();
 

@@ -279,7 +279,7 @@ namespace ConfigEditor
         /// whose name is in skip_nodes; a null list skips nothing. Elements with no tree node are
         /// left out of the tree but stay in the XML.
         /// </summary>
-        protected void BuildDataTree(string[] skip_nodes)
+        protected void BuildDataTree(params string[] skip_nodes)
         {
             for (int i = 0; i < this.XmlNode.ChildNodes.Count; ++i)
             {

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 
 using Validation;
 using DataHolders;
-using ActionHolders;
-using Activation;
 
 namespace ConfigEditor
 {
@@ -16,6 +14,17 @@ namespace ConfigEditor
   /// </summary>
   internal class TreeNodeData_ExchAsService : TreeNodeData
   {
+    /// <summary>
+    /// How the server checks the Exchange server's SSL certificate; stored as the int of
+    /// certificateValidationMode (0 to 2).
+    /// </summary>
+    public enum SslValidateMode
+    {
+      Enabled = 0,
+      Disabled = 1,
+      Accept_Selfsigned = 2
+    }
+
     static public string m_node_name_deafault = "Web Service";
 
     public static readonly string m_xml_node_tag = Common.xml_tag_cfg_exchange2;

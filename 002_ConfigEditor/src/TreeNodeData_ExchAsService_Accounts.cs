@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using Validation;
 using DataHolders;
-using ActionHolders;
-using Activation;
 
 namespace ConfigEditor
 {

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 
 using Validation;
 using DataHolders;
-using ActionHolders;
-using Activation;
 
 namespace ConfigEditor
 {

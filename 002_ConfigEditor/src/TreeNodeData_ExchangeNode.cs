@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using DataHolders;
-using Helpers;
 using Validation;
 
 

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Xml;
-using ConfigEditor.DataHolders;
-using ConfigEditor.Validation;
+using DataHolders;
+using Validation;
 
 namespace ConfigEditor
 {

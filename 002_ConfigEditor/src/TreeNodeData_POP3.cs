@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
-using ConfigEditor.DataHolders;
-using ConfigEditor.Validation;
+using DataHolders;
+using Validation;
 
 namespace ConfigEditor
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using Validation;
 using DataHolders;
-using ActionHolders;
-using Activation;
 
 namespace ConfigEditor
 {
