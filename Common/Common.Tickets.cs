@@ -5,8 +5,8 @@ public static partial class Common
 {
     public static readonly string xml_tag_tic_Parameters = "Parameters";
     public static readonly string xml_tag_tic_ConversionVariant = "ConversionVariant";
-    public static readonly string xml_tag_tic_processing_type_conversion = "Conversion";
-    public static readonly string xml_tag_tic_AutoCADcolorSpace = "AutoCADcolorSpace";
+    public static readonly string xml_tag_tic_processing_type_conversion = "Autocad_Processing";
+    public static readonly string xml_tag_tic_AutoCADcolorSpace = "AutoCAD_ColorSpace";
 
     public static readonly string xml_tag_tic_AutoSpacing_between_words = "bForceSpaces";
     public static readonly string xml_tag_tic_AutoSpacingNumbers = "bForceSpacesForNumbers";

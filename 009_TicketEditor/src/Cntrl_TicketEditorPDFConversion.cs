@@ -186,7 +186,7 @@ namespace TicketEditor
 		{
 			m_Lbx_conversion_type.Items.Clear();
 
-			foreach (ConversionTypeGroup_PDF x in ConversionTypeGroup_PDF.ConversionGroup_s)
+			foreach (ConversionTypeGroup_PDF x in ConversionTypeGroup_PDF.get_ConversionGroup_s())
 			{
 				m_Lbx_conversion_type.Items.Add(new Cbx_conversion_type_item(x));
 			}

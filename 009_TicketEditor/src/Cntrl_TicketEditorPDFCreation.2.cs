@@ -29,7 +29,7 @@ namespace TicketEditor
 				// The original set is the baseline for IsChanged. It is loaded first so that the
 				// working copy starts equal to it and the freshly opened ticket does not report
 				// changes.
-				if ( (error = m_OptionsOriginal.LoadFromFile( file_path )).GetErrorCode() != ErrorCode.OK )
+				if ( (error = m_OptionsOriginal.LoadFromFile( file_path )).GetErrorCode() != ErrorCode.ERR_SUCCESS )
 				{
 					ReportOptionsError( "Cannot load from file", error );
 					
@@ -37,7 +37,7 @@ namespace TicketEditor
 				}
 
 				//	Have to initialize the second one
-				if ( (error = m_Options.LoadFromObject( m_OptionsOriginal )).GetErrorCode() != ErrorCode.OK )
+				if ( (error = m_Options.LoadFromObject( m_OptionsOriginal )).GetErrorCode() != ErrorCode.ERR_SUCCESS )
 				{
 					ReportOptionsError( "Cannot initialize internal structures", error );
 
@@ -72,7 +72,7 @@ namespace TicketEditor
 					Error	wmrk_error;
 
 					//	Have to activate the watermark before setting up its name
-					if ( (wmrk_error = m_Options.Set_Watermark_Active( i )).GetErrorCode() != ErrorCode.OK )
+					if ( (wmrk_error = m_Options.Set_Watermark_Active( i )).GetErrorCode() != ErrorCode.ERR_SUCCESS )
 					{
 						ReportOptionsError( "Cannot set active watermark", wmrk_error );
 
@@ -284,6 +284,7 @@ namespace TicketEditor
 
 			//	Merge Before
 			string	merge_before_data = m_Options.Get_Misc_MergeBeforeList();
+			m_Merge_lst_MergeBefore.Items.Clear();
 			int		n_pos = 0;
 
 			// Each pass strips everything up to and including the next double quote, then takes
@@ -316,6 +317,7 @@ namespace TicketEditor
 				
 			//	Merge After
 			string	merge_after_data = m_Options.Get_Misc_MergeAfterList();
+			m_Merge_lst_MergeAfter.Items.Clear();
 			n_pos = 0;
 
 			// This parses the same quoted-list format as the merge-before list. Entries that are
@@ -381,7 +383,7 @@ namespace TicketEditor
 
 		public override string	GetDocName()
 		{
-			if ( IsNew() )
+			if ( !IsSaveAvailable() )
 			{
 				return "New PDF Creation Job Ticket";
 			}
@@ -401,7 +403,7 @@ namespace TicketEditor
 
 			Error		error;
 
-			if ( (error = m_Options.SaveToFile( path )).GetErrorCode() != ErrorCode.OK )
+			if ( (error = m_Options.SaveToFile( path )).GetErrorCode() != ErrorCode.ERR_SUCCESS )
 			{
 				throw new Exception( "Cannot save to file: " + error.GetErrorCode().ToString() + ". EEC: " + error.GetEEC().ToString() );
 			}
@@ -431,7 +433,7 @@ namespace TicketEditor
 				{
 					m_Options.Set_Watermark_Active( i );
 
-					if ( m_Options.Get_Watermark_Type() == WatermarkType.FILE )
+					if ( m_Options.Get_Watermark_Type() == WatermarkType.WMRK_TYPE_FILE )
 					{
 						if ( !File.Exists( m_Options.Get_Watermark_File_FilePath() ) )
 						{
@@ -470,7 +472,7 @@ namespace TicketEditor
 			// Lowering the version below 1.4 is refused while 128-bit encryption is on. The combo
 			// is then set back to the stored version, which fires this handler again with a valid
 			// value.
-			if ( m_Options.Get_Security_SecurePDF() && m_Options.Get_Security_Use128bitKey() && (int) new_version < (int ) PDFVersion.V_14 )
+			if ( m_Options.Get_Security_SecurePDF() && m_Options.Get_Security_Use128bitKey() && (int) new_version < (int ) PDFVersion.PDF_VER_1_4 )
 			{
 				MessageBox.Show( "128 bit encryption requires PDF version to be 1.4 or higher" );
 
@@ -509,7 +511,7 @@ namespace TicketEditor
 		{
 			// Turning encryption on with a 128-bit key under PDF 1.4 is refused, and the box is
 			// unchecked again. That re-entry takes the else branch and stores false.
-			if ( m_Security_chbx_Secure_PDF.Checked && m_Options.Get_Security_Use128bitKey() && (int) m_Options.Get_Document_PDFVersion() < (int ) PDFVersion.V_14 )
+			if ( m_Security_chbx_Secure_PDF.Checked && m_Options.Get_Security_Use128bitKey() && (int) m_Options.Get_Document_PDFVersion() < (int ) PDFVersion.PDF_VER_1_4 )
 			{
 				MessageBox.Show( "128 bit encryption requires PDF version to be 1.4 or higher" );
 
@@ -542,7 +544,7 @@ namespace TicketEditor
 
 			// This is refused below PDF 1.4. The unchecked 128-bit state and the checked 40-bit
 			// state then re-enter the handlers, and the 40-bit handler stores the 40-bit choice.
-			if ( m_Security_rbtn_128bit.Checked && (int) version < (int ) PDFVersion.V_14 )
+			if ( m_Security_rbtn_128bit.Checked && (int) version < (int ) PDFVersion.PDF_VER_1_4 )
 			{
 				MessageBox.Show( "128 bit encryption requires PDF version to be 1.4 or higher" );
 

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DalteRen.PDFCreator2;
 
-using APP_Support;
-
 namespace TicketEditor {
     public partial class Cntrl_TicketEditorPDFCreation : Cntrl_TicketEditorBase {
 
@@ -17,7 +15,7 @@ namespace TicketEditor {
                 Error err;
                 // Option setters take no index and act on the active watermark. Activation must
                 // therefore come before Load_Wmrk and before any field edit.
-                if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.Success) {
+                if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                     ReportOptionsError("Cannot set active watermark", err);
                     return;
                 }
@@ -46,14 +44,14 @@ namespace TicketEditor {
             uint cnt = m_Options.Get_Watermark_Count();
 
             Error err;
-            if ((err = m_Options.Add_Watermark(cnt)).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Add_Watermark(cnt)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot add watermark", err);
                 return;
             }
 
             // The new entry must be active before the selection changes, so later field edits land
             // on it.
-            if ((err = m_Options.Set_Watermark_Active(cnt)).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Set_Watermark_Active(cnt)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot set active watermark", err);
                 return;
             }
@@ -76,7 +74,7 @@ namespace TicketEditor {
             Error err;
             // Options change first. On failure the row stays, so the list and the options keep the
             // same count.
-            if ((err = m_Options.Delete_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Delete_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot delete watermark", err);
                 return;
             }
@@ -100,7 +98,7 @@ namespace TicketEditor {
             Error err;
             // MoveUp is enabled only when the selection is not the first row, so index - 1 is
             // never below 0. For example, index 2 moves to 1 and the watermark at 1 shifts to 2.
-            if ((err = m_Options.Move_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex, (uint)(m_Wmrk_list_Watermarks.SelectedIndex - 1))).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Move_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex, (uint)(m_Wmrk_list_Watermarks.SelectedIndex - 1))).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot move watermark", err);
                 return;
             }
@@ -108,7 +106,7 @@ namespace TicketEditor {
             // The list rows are never reordered. After the move, the old position holds the
             // neighbour, so that position is made active and its name refreshed. Then the moved
             // watermark is followed to its new row.
-            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot set active watermark", err);
                 return;
             }
@@ -119,7 +117,7 @@ namespace TicketEditor {
             // m_DoNotUpdate is set. The explicit activation below holds either way.
             m_Wmrk_list_Watermarks.SelectedIndex = m_Wmrk_list_Watermarks.SelectedIndex - 1;
 
-            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot set active watermark", err);
                 return;
             }
@@ -131,14 +129,14 @@ namespace TicketEditor {
             Error err;
             // This mirrors move up. MoveDown is enabled only above the last row, so index + 1
             // stays inside the list.
-            if ((err = m_Options.Move_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex, (uint)(m_Wmrk_list_Watermarks.SelectedIndex + 1))).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Move_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex, (uint)(m_Wmrk_list_Watermarks.SelectedIndex + 1))).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot move watermark", err);
                 return;
             }
 
             // As in move up, the old row now holds the neighbour and is refreshed before the moved
             // watermark is followed.
-            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot set active watermark", err);
                 return;
             }
@@ -147,7 +145,7 @@ namespace TicketEditor {
 
             m_Wmrk_list_Watermarks.SelectedIndex = m_Wmrk_list_Watermarks.SelectedIndex + 1;
 
-            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.Success) {
+            if ((err = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode() != ErrorCode.ERR_SUCCESS) {
                 ReportOptionsError("Cannot set active watermark", err);
                 return;
             }
@@ -265,11 +263,11 @@ namespace TicketEditor {
             // Only the image and PDF page subtypes set a filter. Any other value keeps the filter
             // the shared dialog last had.
             switch (m_Wmrk_cmb_FileSubtype.SelectedIndex) {
-                case (int) WatermarkFileSubtype.Image:
+                case (int) WatermarkFileSubtype.WMRK_FILE_SUBTYPE_IMAGE:
                     m_OpenFileDialog.Filter = "Image files (*.bmp;*.jpg;*.jpeg;*.gif;*.png;*.mng;*.jng;*.ico;*.tga;*.pcx;*.wbmp;*.wmf;*.emf;*.jp2;*.j2k;*.jpc;*.j2c;*.pgx;*.ras;*.pnm;*.pgm;*.ppm)|*.bmp;*.jpg;*.jpeg;*.gif;*.png;*.mng;*.jng;*.ico;*.tga;*.pcx;*.wbmp;*.wmf;*.emf;*.jp2;*.j2k;*.jpc;*.j2c;*.pgx;*.ras;*.pnm;*.pgm;*.ppm|All files (*.*)|*.*";
                     break;
 
-                case (int) WatermarkFileSubtype.PDFPage:
+                case (int) WatermarkFileSubtype.WMRK_FILE_SUBTYPE_PDF:
                     m_OpenFileDialog.Filter = "PDF files (*.pdf)|*.pdf|All files (*.*)|*.*";
                     break;
             }

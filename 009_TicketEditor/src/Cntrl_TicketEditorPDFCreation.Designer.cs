@@ -2475,7 +2475,7 @@ namespace TicketEditor
             this.m_WordExcel_rbn_EntireWorkbook.TabStop = true;
             this.m_WordExcel_rbn_EntireWorkbook.Text = "Entire workbook";
             this.m_WordExcel_rbn_EntireWorkbook.UseVisualStyleBackColor = true;
-            this.m_WordExcel_rbn_EntireWorkbook.CheckedChanged += new System.EventHandler(this.m_Merge_lst_MergeBefore_SelectedIndexChanged);
+            this.m_WordExcel_rbn_EntireWorkbook.CheckedChanged += new System.EventHandler(this.m_WordExcel_rbn_EntireWorkbook_CheckedChanged);
             // 
             // m_WordExcel_rbn_CurrentSheet
             // 

@@ -267,14 +267,14 @@ namespace TicketEditor
 
             switch (m_Options.Get_Watermark_Type())
             {
-                case DalteRen.PDFCreator2.WatermarkType.Wmrk_Text:
+                case DalteRen.PDFCreator2.WatermarkType.WMRK_TYPE_TEXT:
                     sTemp += "Text" + ", ";
                     switch (m_Options.Get_Watermark_Text_Subtype())
                     {
-                        case DalteRen.PDFCreator2.WatermarkTextSubtype.Pdf_PageNumber:
+                        case DalteRen.PDFCreator2.WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_PAGE_NUMBER:
                             sTemp += "Page number";
                             break;
-                        case DalteRen.PDFCreator2.WatermarkTextSubtype.Pdf_Text:
+                        case DalteRen.PDFCreator2.WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_FREE_TEXT:
                             sTemp += "Text" + " [";
                             sTemp += m_Options.Get_Watermark_Text_Text();
                             sTemp += "]";
@@ -283,14 +283,14 @@ namespace TicketEditor
 
                     break;
 
-                case DalteRen.PDFCreator2.WatermarkType.Wmrk_File:
+                case DalteRen.PDFCreator2.WatermarkType.WMRK_TYPE_FILE:
                     sTemp += "File" + ", ";
                     switch (m_Options.Get_Watermark_File_Subtype())
                     {
-                        case DalteRen.PDFCreator2.WatermarkFileSubtype.Wmrk_Image:
+                        case DalteRen.PDFCreator2.WatermarkFileSubtype.WMRK_FILE_SUBTYPE_IMAGE:
                             sTemp += "Image" + " [";
                             break;
-                        case DalteRen.PDFCreator2.WatermarkFileSubtype.Wmrk_Pdf:
+                        case DalteRen.PDFCreator2.WatermarkFileSubtype.WMRK_FILE_SUBTYPE_PDF:
                             sTemp += "PDF" + " [";
                             break;
                     }
@@ -444,15 +444,15 @@ namespace TicketEditor
 		}
 
 		/// <summary>
-		/// ErrorCode.Other counts as success, so the user is not interrupted. Every other non-Ok
+		/// ErrorCode.ERR_UNKNOWN counts as success, so the user is not interrupted. Every other non-Ok
 		/// code shows a message and returns false.
 		/// </summary>
 		private bool CheckResultOnValueUpdate(DalteRen.PDFCreator2.Error Err)
 		{
 			// Don't bother the user with important but not necessarily obvious changes or changes that couldn't be done
 
-			if (   Err.GetErrorCode() != DalteRen.PDFCreator2.ErrorCode.Ok
-				&& Err.GetErrorCode() != DalteRen.PDFCreator2.ErrorCode.Other)
+			if (   Err.GetErrorCode() != DalteRen.PDFCreator2.ErrorCode.ERR_SUCCESS
+				&& Err.GetErrorCode() != DalteRen.PDFCreator2.ErrorCode.ERR_UNKNOWN)
 			{
 				ReportOptionsError("Cannot change value", Err);
 				return false;
@@ -584,8 +584,8 @@ namespace TicketEditor
         private void UpdateControls_Wmrk_Text()
         {
             // The text group is shown only when a watermark is selected and its type combo index
-            // equals Wmrk_Text. This relies on the combo order matching the enum values.
-            if ((m_Wmrk_list_Watermarks.SelectedIndex == -1) || (m_Wmrk_cmb_Type.SelectedIndex != (int)DalteRen.PDFCreator2.WatermarkType.Wmrk_Text))
+            // equals WMRK_TYPE_TEXT. This relies on the combo order matching the enum values.
+            if ((m_Wmrk_list_Watermarks.SelectedIndex == -1) || (m_Wmrk_cmb_Type.SelectedIndex != (int)DalteRen.PDFCreator2.WatermarkType.WMRK_TYPE_TEXT))
             {
                 m_Wmrk_grp_Text.Visible = false;
                 return;
@@ -637,8 +637,8 @@ namespace TicketEditor
         private void UpdateControls_Wmrk_File()
         {
             // The file group shows only for a selected watermark whose type index equals
-            // Wmrk_File.
-            if ((m_Wmrk_list_Watermarks.SelectedIndex == -1) || (m_Wmrk_cmb_Type.SelectedIndex != (int)DalteRen.PDFCreator2.WatermarkType.Wmrk_File))
+            // WMRK_TYPE_FILE.
+            if ((m_Wmrk_list_Watermarks.SelectedIndex == -1) || (m_Wmrk_cmb_Type.SelectedIndex != (int)DalteRen.PDFCreator2.WatermarkType.WMRK_TYPE_FILE))
             {
                 m_Wmrk_grp_File.Visible = false;
                 return;

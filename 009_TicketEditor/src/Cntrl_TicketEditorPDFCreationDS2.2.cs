@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using Helpers;
-using DalteRen.PCR2BridgeNET;
 using DalteRen.PDFCreator2;
 using BriraTix;
 
@@ -15,7 +13,7 @@ namespace TicketEditor
 		{
 			// Validate that current configuration allows usage of this panel
 			if ((m_Wmrk_list_Watermarks.SelectedIndex == -1) ||
-				(m_Wmrk_cmb_Type.SelectedIndex != (int)WatermarkType.Text) )
+				(m_Wmrk_cmb_Type.SelectedIndex != (int)WatermarkType.WMRK_TYPE_TEXT) )
 			{
 				m_Wmrk_grp_Text.Visible = false;
 				return;
@@ -24,15 +22,15 @@ namespace TicketEditor
 			m_Wmrk_grp_Text.Visible = true;
 
 			int local_subtype				= m_Wmrk_cmb_TextSubtype.SelectedIndex;
-			bool local_position_custom		= (m_Wmrk_cmb_Position.SelectedIndex == (int)TextPosition.Custom);
-			bool local_position_not_custom	= (m_Wmrk_cmb_Position.SelectedIndex != (int)TextPosition.Custom);
+			bool local_position_custom		= (m_Wmrk_cmb_Position.SelectedIndex == (int)WatermarkPosition.WMRK_POS_USER_DEFINED);
+			bool local_position_not_custom	= (m_Wmrk_cmb_Position.SelectedIndex != (int)WatermarkPosition.WMRK_POS_USER_DEFINED);
 
 			// Page-number "X of Y" text is generated, so the format picker is enabled and the free
 			// text box disabled; every other subtype is the reverse.
-			m_Wmrk_lbl_Format.Enabled	= (local_subtype == (int)TextSubtype.PageNumberXofY);
-			m_Wmrk_cmb_Format.Enabled	= (local_subtype == (int)TextSubtype.PageNumberXofY);
-			m_Wmrk_lbl_Text.Enabled		= !(local_subtype == (int)TextSubtype.PageNumberXofY);
-			m_Wmrk_txt_Text.Enabled		= !(local_subtype == (int)TextSubtype.PageNumberXofY);
+			m_Wmrk_lbl_Format.Enabled	= (local_subtype == (int)WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_PAGE_NUMBER);
+			m_Wmrk_cmb_Format.Enabled	= (local_subtype == (int)WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_PAGE_NUMBER);
+			m_Wmrk_lbl_Text.Enabled		= !(local_subtype == (int)WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_PAGE_NUMBER);
+			m_Wmrk_txt_Text.Enabled		= !(local_subtype == (int)WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_PAGE_NUMBER);
 
 			// A custom position uses explicit left and bottom coordinates, while other positions
 			// use margins, so exactly one of the two groups is enabled.
@@ -68,7 +66,7 @@ namespace TicketEditor
 			// Like the text panel, this is hidden unless a watermark is selected and its type is
 			// File.
 			if ( (m_Wmrk_list_Watermarks.SelectedIndex == -1) ||
-				(m_Wmrk_cmb_Type.SelectedIndex != (int)WatermarkType.File) )
+				(m_Wmrk_cmb_Type.SelectedIndex != (int)WatermarkType.WMRK_TYPE_FILE) )
 			{
 				m_Wmrk_grp_File.Visible = false;
 				return;
@@ -78,14 +76,14 @@ namespace TicketEditor
 
 			int local_subtype						= m_Wmrk_cmb_FileSubtype.SelectedIndex;
 			// Rotation applies only to PDF-file watermarks that do not fill the whole page.
-			bool local_angle_availability			= (local_subtype == (int)FileSubtype.PDF) && (!m_Wmrk_chb_FillWholePage.Checked);
+			bool local_angle_availability			= (local_subtype == (int)WatermarkFileSubtype.WMRK_FILE_SUBTYPE_PDF) && (!m_Wmrk_chb_FillWholePage.Checked);
 			// Filling the whole page makes the size and centre position meaningless, so those
 			// fields are disabled.
 			bool local_cpos_and_size_availability	= !m_Wmrk_chb_FillWholePage.Checked;
 
 			// A page number can be chosen only for subtypes other than PDF.
-			m_Wmrk_lbl_PageNumber.Enabled	= !(local_subtype == (int)FileSubtype.PDF);
-			m_Wmrk_num_PageNumber.Enabled	= !(local_subtype == (int)FileSubtype.PDF);
+			m_Wmrk_lbl_PageNumber.Enabled	= !(local_subtype == (int)WatermarkFileSubtype.WMRK_FILE_SUBTYPE_PDF);
+			m_Wmrk_num_PageNumber.Enabled	= !(local_subtype == (int)WatermarkFileSubtype.WMRK_FILE_SUBTYPE_PDF);
 
 			m_Wmrk_lbl_Width.Enabled	= local_cpos_and_size_availability;
 			m_Wmrk_txt_Width.Enabled	= local_cpos_and_size_availability;
@@ -156,7 +154,7 @@ namespace TicketEditor
 				oerr = m_OptionsOriginal.LoadFromFile(file_path);
 				// The original copy is loaded first and the working copy is filled from it, so
 				// IsChanged compares two equal sets right after opening.
-				if (oerr.GetErrorCode() != ErrorCode.OK)
+				if (oerr.GetErrorCode() != ErrorCode.ERR_SUCCESS)
 				{
 					ReportOptionsError("Cannot load from file", oerr);
 					// The failure is shown to the user and then thrown on, so the caller must be
@@ -165,7 +163,7 @@ namespace TicketEditor
 				}
 				// Initialize internal storage
 				oerr = m_Options.LoadFromObject(m_OptionsOriginal);
-				if (oerr.GetErrorCode() != ErrorCode.OK)
+				if (oerr.GetErrorCode() != ErrorCode.ERR_SUCCESS)
 				{
 					ReportOptionsError("Cannot initialize internal structures", oerr);
 					throw new Exception("Cannot initialize internal structures");
@@ -195,7 +193,7 @@ namespace TicketEditor
 					Error local_err = m_Options.Set_Watermark_Active(i);
 					// If any watermark cannot be activated the whole open fails, and the list
 					// keeps only the names added so far.
-					if (local_err.GetErrorCode() != ErrorCode.OK)
+					if (local_err.GetErrorCode() != ErrorCode.ERR_SUCCESS)
 					{
 						ReportOptionsError("Cannot set active watermark", local_err);
 						throw new Exception("Cannot set active watermark");
@@ -400,6 +398,7 @@ namespace TicketEditor
 
 			// Before list
 			String list_before = m_Options.Get_Misc_MergeBeforeList();
+			m_Merge_lst_MergeBefore.Items.Clear();
 			int next_qt = 0;
 			// Each path is a quoted run in the stored string. Input such as "a" "b" yields two
 			// list items, text outside quotes is skipped, and an unmatched final quote ends
@@ -434,6 +433,7 @@ namespace TicketEditor
 
 			// After list
 			String list_after = m_Options.Get_Misc_MergeAfterList();
+			m_Merge_lst_MergeAfter.Items.Clear();
 			next_qt = 0;
 			// Same quote parsing as the before list: "x.pdf" "" yields one item, and a lone
 			// trailing quote stops the loop.
@@ -503,7 +503,7 @@ namespace TicketEditor
 		public override string GetDocName()
 		{
 			// An existing ticket is shown by its path; a new one gets a fixed label.
-			if (!IsNew())
+			if (IsSaveAvailable())
 			{
 				return m_current_file_path;
 			}
@@ -521,7 +521,7 @@ namespace TicketEditor
 			}
 
 			Error oerr = m_Options.SaveToFile(path);
-			if (oerr.GetErrorCode() != ErrorCode.OK)
+			if (oerr.GetErrorCode() != ErrorCode.ERR_SUCCESS)
 			{
                 throw new Exception("Cannot save to file: " + oerr.GetErrorCode().ToString() + ". EEC: " + oerr.GetEEC());
 			}
@@ -550,7 +550,7 @@ namespace TicketEditor
 				{
 					m_Options.Set_Watermark_Active(i);
 					
-					if (WatermarkType.File == m_Options.Get_Watermark_Type())
+					if (WatermarkType.WMRK_TYPE_FILE == m_Options.Get_Watermark_Type())
 					{
 						// Check watermark file path
 						if (!File.Exists(m_Options.Get_Watermark_File_FilePath()))
@@ -593,7 +593,7 @@ namespace TicketEditor
 			// mode and the 128-bit key are both on, and the combo is reset to the stored version.
 			if ((m_Options.Get_Security_SecurePDF()) && 
 				(m_Options.Get_Security_Use128bitKey()) &&
-                (new_version < PDFVersion.V14))
+                (new_version < PDFVersion.PDF_VER_1_4))
 			{
 				MessageBox.Show("128 bit encryption requires PDF version to be 1.4 or higher");
                 // Resetting SelectedIndex fires this handler again with the stored version, which
@@ -635,7 +635,7 @@ namespace TicketEditor
 			// turning it off always goes through.
 			if ((m_Security_chbx_Secure_PDF.Checked) && 
 				(m_Options.Get_Security_Use128bitKey()) &&
-                (m_Options.Get_Document_PDFVersion() < PDFVersion.V14))
+                (m_Options.Get_Document_PDFVersion() < PDFVersion.PDF_VER_1_4))
 			{
 				MessageBox.Show("128 bit encryption requires PDF version to be 1.4 or higher");
 				// Unchecking fires this handler again with Checked false, which stores the off
@@ -661,7 +661,7 @@ namespace TicketEditor
 			// Choosing 128-bit under PDF 1.4 switches the selection back to 40-bit, and the 40-bit
 			// handler then stores the shorter key.
 			if ((m_Security_rbtn_128bit.Checked) && 
-                (version < PDFVersion.V14))
+                (version < PDFVersion.PDF_VER_1_4))
 			{
 				MessageBox.Show("128 bit encryption requires PDF version to be 1.4 or higher");
 				m_Security_rbtn_128bit.Checked = false;

@@ -2,14 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Helpers;
 
 namespace TicketEditor
 {
 	/// <summary>
 	/// Dialog for showing and editing the TicketEditor DS2.
 	/// </summary>
-	public class Cntrl_TicketEditorPDFCreationDS2 : Cntrl_TicketEditorBase
+	public partial class Cntrl_TicketEditorPDFCreationDS2 : Cntrl_TicketEditorBase
 	{
 		/// <summary>
 		/// Struct to convert the Settings Value in the Ticket to the PaperSize
@@ -36,49 +35,49 @@ namespace TicketEditor
 		/// </summary>
 		private static SPaperSizeConversion[] m_PaperSizeConversion = new SPaperSizeConversion[]
 		{
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.A0 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.A1 ), 
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.A2 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.A3 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.A4 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Tabloid_Ledger ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Legal ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Statement_Executive ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Letter ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.A5 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B0 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B1 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B2 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B3 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B4 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B5 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B6 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B7 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B8 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B9 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.B10 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C0 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C1 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C2 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C3 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C4 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C5 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C6 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C7 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C8 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C9 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C10 ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Ledger ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Tabloid ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Executive ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Postcard ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Monarch_Envelope ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Number_9_Envelope ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Number_10_Envelope ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Number_12_Envelope ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Number_14_Envelope ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.Dl_Envelope ),
-			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.C5_Envelope )
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_CUSTOM ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_11_17 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_LEDGER ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_LEGAL ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_LETTER ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ARCH_E ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ARCH_D ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ARCH_C ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ARCH_B ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ARCH_A ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A0 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A1 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A2 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A3 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A4 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A5 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A6 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A7 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A8 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A9 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_A10 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B0 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B1 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B2 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B3 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B4 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B5 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B6 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B7 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B8 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B9 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_B10 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C0 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C1 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C2 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C3 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C4 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C5 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C6 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C7 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C8 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C9 ),
+			new SPaperSizeConversion( DalteRen.PDFCreator2.PaperSize.PAPER_SIZE_ISO_C10 )
 		};
 
 		#region ActiveCreationTicket enum

@@ -262,21 +262,6 @@ namespace TicketEditor
 		private GroupBox m_merge_gb_combinefiles;
 		private Label m_lb_black_line;
 		
-		// Representing one of the panels in the left hand list, telling which panel is currently selected
-		private enum ActiveCreationTicket
-		{
-			GENERAL,
-			SECURITY,
-			PAGE,
-			COMPRESSION,
-			FONTS,
-			COLORS,
-			VIEW,
-			WATERMARK,
-			WORDEXCEL,
-			COMBINE,
-			NONE
-		}
 		private ActiveCreationTicket m_active_creation_panel = ActiveCreationTicket.NONE;
 		private ActiveCreationTicket m_active_creation_panel_previous = ActiveCreationTicket.NONE;
 		// Panels are controls containing a group of parameters associated to one of the ActiveCreationTicket
@@ -341,30 +326,30 @@ namespace TicketEditor
 			string result = "";
 			switch (m_Options.Get_Watermark_Type())
 			{
-				case WatermarkType.wmrkText:
+				case WatermarkType.WMRK_TYPE_TEXT:
 					result += "Text, ";
 					switch (m_Options.Get_Watermark_Text_Subtype())
 					{
-						case WatermarkTextSubtype.wmrkTextPageNumber:
+						case WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_PAGE_NUMBER:
 							result += "Page number";
 							break;
 
-						case WatermarkTextSubtype.wmrkTextUserText:
+						case WatermarkTextSubtype.WMRK_TEXT_SUBTYPE_FREE_TEXT:
 							result += "Text [";
 							result += m_Options.Get_Watermark_Text_Text();
 							result += "]";
 							break;
 					}
 					break;
-				case WatermarkType.wmrkFile:
+				case WatermarkType.WMRK_TYPE_FILE:
 					result += "File, ";
 					switch (m_Options.Get_Watermark_File_Subtype())
 					{
-						case WatermarkFileSubtype.wmrkFileImage:
+						case WatermarkFileSubtype.WMRK_FILE_SUBTYPE_IMAGE:
 							result += "Image [";
 							break;
 
-						case WatermarkFileSubtype.wmrkFilePDF:
+						case WatermarkFileSubtype.WMRK_FILE_SUBTYPE_PDF:
 							result += "PDF [";
 							break;
 					}
@@ -537,9 +522,9 @@ namespace TicketEditor
 
 		private bool CheckResultOnValueUpdate(Error Err)
 		{
-			// NotSupported counts as success, so options the underlying library does not handle
+			// ERR_SKIPPED counts as success, so options the underlying library does not handle
 			// are skipped quietly instead of raising a message box.
-			if ((Err.GetErrorCode() != ErrorCode.NoError) && (Err.GetErrorCode() != ErrorCode.NotSupported))
+			if ((Err.GetErrorCode() != ErrorCode.ERR_SUCCESS) && (Err.GetErrorCode() != ErrorCode.ERR_SKIPPED))
 			{
 				ReportOptionsError("Cannot change value", Err);
 				return false;

@@ -5,7 +5,6 @@ namespace TicketEditor
     using DalteRen.PDFCreator2;
     using BriraTix;
     using System.Drawing;
-    using Helpers;
     public partial class Cntrl_TicketEditorPDFCreationDS2 : Cntrl_TicketEditorBase
     {
         private void m_Compression_chbx_Compress_text_CheckedChanged(object sender, EventArgs e)
@@ -127,7 +126,7 @@ namespace TicketEditor
                 // Set_Watermark_* call below act on the active one. On failure the buttons and
                 // controls keep their previous state.
                 if ((error = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode()
-                    != ErrorCode.Success)
+                    != ErrorCode.ERR_SUCCESS)
                 {
                     ReportOptionsError("Cannot set active watermark", error);
                     return;
@@ -165,14 +164,14 @@ namespace TicketEditor
             uint ckey = m_Options.Get_Watermark_Count();
 
             Error error;
-            if ((error = m_Options.Add_Watermark(ckey)).GetErrorCode() != ErrorCode.Success)
+            if ((error = m_Options.Add_Watermark(ckey)).GetErrorCode() != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot add watermark", error);
                 return;
             }
             // It is made active before MakeWmrkName and before the list selection changes, so
             // later calls act on the new watermark.
-            if ((error = m_Options.Set_Watermark_Active(ckey)).GetErrorCode() != ErrorCode.Success)
+            if ((error = m_Options.Set_Watermark_Active(ckey)).GetErrorCode() != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot set active watermark", error);
                 return;
@@ -198,7 +197,7 @@ namespace TicketEditor
             }
             Error error;
             if ((error = m_Options.Delete_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode()
-                != ErrorCode.Success)
+                != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot delete watermark", error);
                 return;
@@ -230,7 +229,7 @@ namespace TicketEditor
             // The index must be at least 1. The MoveUp button is enabled only when SelectedIndex >
             // 0, so the target never goes below zero.
             if ((error = m_Options.Move_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex,
-                (uint)(m_Wmrk_list_Watermarks.SelectedIndex - 1))).GetErrorCode() != ErrorCode.Success)
+                (uint)(m_Wmrk_list_Watermarks.SelectedIndex - 1))).GetErrorCode() != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot move watermark", error);
                 return;
@@ -238,7 +237,7 @@ namespace TicketEditor
             // After the move, the old index holds the watermark that used to sit above, so it is
             // made active before its name is refreshed.
             if ((error = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode()
-                != ErrorCode.Success)
+                != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot set active watermark", error);
                 return;
@@ -248,7 +247,7 @@ namespace TicketEditor
             // watermark and reloads the controls unless m_DoNotUpdate is set.
             m_Wmrk_list_Watermarks.SelectedIndex -= 1;
             if ((error = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode()
-                != ErrorCode.Success)
+                != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot set active watermark", error);
                 return;
@@ -267,13 +266,13 @@ namespace TicketEditor
             // The index must not be the last one. MoveDown is enabled only when SelectedIndex <
             // Count - 1.
             if ((error = m_Options.Move_Watermark((uint)m_Wmrk_list_Watermarks.SelectedIndex,
-                (uint)(m_Wmrk_list_Watermarks.SelectedIndex + 1))).GetErrorCode() != ErrorCode.Success)
+                (uint)(m_Wmrk_list_Watermarks.SelectedIndex + 1))).GetErrorCode() != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot move watermark", error);
                 return;
             }
             if ((error = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode()
-                != ErrorCode.Success)
+                != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot set active watermark", error);
                 return;
@@ -281,7 +280,7 @@ namespace TicketEditor
             UpdateControls_Wmrk_Name();
             m_Wmrk_list_Watermarks.SelectedIndex += 1;
             if ((error = m_Options.Set_Watermark_Active((uint)m_Wmrk_list_Watermarks.SelectedIndex)).GetErrorCode()
-                != ErrorCode.Success)
+                != ErrorCode.ERR_SUCCESS)
             {
                 ReportOptionsError("Cannot set active watermark", error);
                 return;
@@ -434,14 +433,14 @@ namespace TicketEditor
             //  Attach filter
             switch (m_Wmrk_cmb_FileSubtype.SelectedIndex)
             {
-                case (int)WatermarkFileSubtype.WatermarkFile_Image:
+                case (int)WatermarkFileSubtype.WMRK_FILE_SUBTYPE_IMAGE:
                     m_OpenFileDialog.Filter = "Image files (*.bmp;*.jpg;*.jpeg;*.gif;*.png;*.mng;*.jng;*.ico;"
                         + "*.tga;*.pcx;*.wbmp;*.wmf;*.emf;*.jp2;*.j2k;*.jpc;*.j2c;*.pgx;*.ras;*.pnm;*.pgm;*.ppm)|*.bmp;"
                         + "*.jpg;*.jpeg;*.gif;*.png;*.mng;*.jng;*.ico;*.tga;*.pcx;*.wbmp;*.wmf;*.emf;*.jp2;*.j2k;*.jpc;"
                         + "*.j2c;*.pgx;*.ras;*.pnm;*.pgm;*.ppm|All files (*.*)|*.*";
                     break;
 
-                case (int)WatermarkFileSubtype.WatermarkFile_Pdf:
+                case (int)WatermarkFileSubtype.WMRK_FILE_SUBTYPE_PDF:
                     m_OpenFileDialog.Filter = "PDF files (*.pdf)|*.pdf|All files (*.*)|*.*";
                     break;
             }

@@ -243,6 +243,7 @@ namespace TicketEditor
             // 
             // m_timer_update_config_ticketeditor
             // 
+            this.m_timer_update_config_ticketeditor.Enabled = true;
             this.m_timer_update_config_ticketeditor.Interval = 500;
             this.m_timer_update_config_ticketeditor.Tick += new System.EventHandler(this.m_timer_update_config_ticketeditor_Tick);
             // 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
+using ConfigEditor;
 
 namespace TicketEditor
 {
@@ -380,9 +381,10 @@ namespace TicketEditor
 				if ( pipePosition == -1 )
 					return;
 
-				// The state is everything after the third '|'. An unknown name makes Enum.Parse
-				// throw, which is reported below.
-				type = ml.Substring( pipePosition + 1, ml.Length - (pipePosition + 1) );
+				// The state is everything after the third '|', less the closing quote of a command
+				// line given as one quoted argument. An unknown name makes Enum.Parse throw, which is
+				// reported below.
+				type = ml.Substring( pipePosition + 1, ml.Length - (pipePosition + 1) ).TrimEnd( '"' );
 				JobTickedState jobState = (JobTickedState) Enum.Parse( typeof( JobTickedState ), type );
 
 				// Блокировка меню "Открыть"
