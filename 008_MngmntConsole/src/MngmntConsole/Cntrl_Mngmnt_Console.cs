@@ -12,7 +12,7 @@ using System.ServiceProcess;
 using CustomComponents;
 
 using MngmntNode;
-using Helpers;
+using Registration;
 
 namespace MngmntConsole
 {
@@ -485,6 +485,7 @@ namespace MngmntConsole
 						error_message += " or " + error_2;
 					else
 						error_message += "\n" + ex.Message;
+					MngmntNode.MngmntNode.MessageFromNode -= new MessageHandler(MngmntNode_MessageFromNode);
 					MessageBox.Show(this, error_message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					ValidateControls();
 					ctrl = null;
@@ -531,7 +532,8 @@ namespace MngmntConsole
 		}
 		private void OnMngmntNodeUnInit()
 		{
-			if (InvokeRequired)
+			// After the form closed while connected there is no handle left to invoke on.
+			if (InvokeRequired && IsHandleCreated)
 			{
 				this.BeginInvoke(new OnMngmntNodeUnInit(OnMngmntNodeUnInit));
 				return;
@@ -563,6 +565,7 @@ namespace MngmntConsole
 				m_trv_nodes.EndUpdate();
 				m_POP3_Node = null;
 				m_Exchange_2_Node = null;
+				m_Exchange_Node = null;
 				if (m_btn_init != null)
 					m_btn_init.Enabled = false;
 				m_disconectThread = new Thread(new ParameterizedThreadStart(MngmntNodeUnInit));

@@ -10,7 +10,7 @@ using System.Threading;
 using System.Xml;
 
 using ConfigEditor;
-using MngmntConsole.CustomComponents;
+using CustomComponents;
 
 namespace MngmntConsole
 {
@@ -18,11 +18,11 @@ namespace MngmntConsole
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel m_toolbar;
-        private MngmntConsole.CustomComponents.CustomPictureBox m_main_form_toolbar_manage_pctbox;
-        private MngmntConsole.CustomComponents.PictureBoxCustom m_main_form_buy_now_btn;
-        private MngmntConsole.CustomComponents.CustomPictureBox m_main_form_toolbar_job_tickets_pctbox;
-        private MngmntConsole.CustomComponents.CustomPictureBox m_main_form_toolbar_configure_pctbox;
-        private MngmntConsole.CustomComponents.CustomPictureBox m_main_form_toolbar_monitor_pctbox;
+        private CustomComponents.CustomPictureBox m_main_form_toolbar_manage_pctbox;
+        private CustomComponents.PictureBoxCustom m_main_form_buy_now_btn;
+        private CustomComponents.CustomPictureBox m_main_form_toolbar_job_tickets_pctbox;
+        private CustomComponents.CustomPictureBox m_main_form_toolbar_configure_pctbox;
+        private CustomComponents.CustomPictureBox m_main_form_toolbar_monitor_pctbox;
 
         private System.Windows.Forms.Panel m_panel_config_editor;
         private ConfigEditor.CntrlConfigFileEditor_2 m_cntrl_ConfigFileEditor;
@@ -30,12 +30,12 @@ namespace MngmntConsole
         private Cntrl_Mngmnt_Console m_cntrl_console;
         private System.Windows.Forms.Panel m_panel_manage_monitor;
 
-        private MngmntConsole.CustomComponents.CustomPanel m_panel_job_tickets;
+        private CustomComponents.CustomPanel m_panel_job_tickets;
 
-        private MngmntConsole.CustomComponents.CustomLabel m_console_manage_lb;
-        private MngmntConsole.CustomComponents.CustomLabel m_console_job_tickets_lb;
-        private MngmntConsole.CustomComponents.CustomLabel m_console_configure_lb;
-        private MngmntConsole.CustomComponents.CustomLabel m_console_monitor_lb;
+        private CustomComponents.CustomLabel m_console_manage_lb;
+        private CustomComponents.CustomLabel m_console_job_tickets_lb;
+        private CustomComponents.CustomLabel m_console_configure_lb;
+        private CustomComponents.CustomLabel m_console_monitor_lb;
 
         private System.Windows.Forms.Panel m_main_form_side_bar_configure_pnl;
         private System.Windows.Forms.Panel m_main_form_side_bar_job_tickets_pnl;
@@ -94,15 +94,15 @@ namespace MngmntConsole
         {
             this.components = new System.ComponentModel.Container();
             this.m_toolbar = new System.Windows.Forms.Panel();
-            this.m_console_job_tickets_lb = new MngmntConsole.CustomComponents.CustomLabel(this.components);
-            this.m_console_configure_lb = new MngmntConsole.CustomComponents.CustomLabel(this.components);
-            this.m_console_monitor_lb = new MngmntConsole.CustomComponents.CustomLabel(this.components);
-            this.m_console_manage_lb = new MngmntConsole.CustomComponents.CustomLabel(this.components);
-            this.m_main_form_buy_now_btn = new MngmntConsole.CustomComponents.PictureBoxCustom(this.components);
-            this.m_main_form_toolbar_job_tickets_pctbox = new MngmntConsole.CustomComponents.CustomPictureBox(this.components);
-            this.m_main_form_toolbar_configure_pctbox = new MngmntConsole.CustomComponents.CustomPictureBox(this.components);
-            this.m_main_form_toolbar_monitor_pctbox = new MngmntConsole.CustomComponents.CustomPictureBox(this.components);
-            this.m_main_form_toolbar_manage_pctbox = new MngmntConsole.CustomComponents.CustomPictureBox(this.components);
+            this.m_console_job_tickets_lb = new CustomComponents.CustomLabel(this.components);
+            this.m_console_configure_lb = new CustomComponents.CustomLabel(this.components);
+            this.m_console_monitor_lb = new CustomComponents.CustomLabel(this.components);
+            this.m_console_manage_lb = new CustomComponents.CustomLabel(this.components);
+            this.m_main_form_buy_now_btn = new CustomComponents.PictureBoxCustom(this.components);
+            this.m_main_form_toolbar_job_tickets_pctbox = new CustomComponents.CustomPictureBox(this.components);
+            this.m_main_form_toolbar_configure_pctbox = new CustomComponents.CustomPictureBox(this.components);
+            this.m_main_form_toolbar_monitor_pctbox = new CustomComponents.CustomPictureBox(this.components);
+            this.m_main_form_toolbar_manage_pctbox = new CustomComponents.CustomPictureBox(this.components);
             this.m_panel_config_editor = new System.Windows.Forms.Panel();
             this.m_cntrl_ConfigFileEditor = new ConfigEditor.CntrlConfigFileEditor_2(this.components);
             this.m_panel_manage_monitor = new System.Windows.Forms.Panel();
@@ -116,15 +116,15 @@ namespace MngmntConsole
             this.m_configure_panel_close_btn = new System.Windows.Forms.Button();
             this.m_configure_panel_open_btn = new System.Windows.Forms.Button();
             this.m_main_form_side_bar_manage_pnl = new System.Windows.Forms.Panel();
-            this.m_manage_log_btn = new MngmntConsole.CustomComponents.CustomPictureBox(this.components);
-            this.m_manage_help_btn = new MngmntConsole.CustomComponents.CustomPictureBox(this.components);
+            this.m_manage_log_btn = new CustomComponents.CustomPictureBox(this.components);
+            this.m_manage_help_btn = new CustomComponents.CustomPictureBox(this.components);
             this.m_main_form_side_bar_monitor_pnl = new System.Windows.Forms.Panel();
             this.m_monitor_panel_startstop_btn = new System.Windows.Forms.Button();
             this.m_main_form_side_bar_job_tickets_pnl = new System.Windows.Forms.Panel();
             this.m_job_tickets_open_btn = new System.Windows.Forms.Button();
             this.m_job_tickets_new_btn = new System.Windows.Forms.Button();
             this.m_timer_update_config_sidebar = new System.Windows.Forms.Timer(this.components);
-            this.m_panel_job_tickets = new MngmntConsole.CustomComponents.CustomPanel(this.components);
+            this.m_panel_job_tickets = new CustomComponents.CustomPanel(this.components);
             this.m_job_tickets_conversion_panel = new System.Windows.Forms.Panel();
             this.m_jobtickets_conversion_lb = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -1373,11 +1373,11 @@ namespace MngmntConsole
                 }
 
                 if (radioButton.Name == m_job_tickets_conversion_rb.Name)
-                    JobTickedType = ConfigEditor.JobTickedType.JobTickedTypeConvertion;
+                    JobTickedType = ConfigEditor.JobTickedType.Conversion;
                 if (radioButton.Name == m_job_tickets_conversion_limitation_rb.Name)
-                    JobTickedType = ConfigEditor.JobTickedType.JobTickedTypeConvertionLimitaton;
+                    JobTickedType = ConfigEditor.JobTickedType.ConversionLimitation;
                 if (radioButton.Name == m_job_tickets_creation_rb.Name)
-                    JobTickedType = ConfigEditor.JobTickedType.JobTickedTypeCreation;
+                    JobTickedType = ConfigEditor.JobTickedType.Creation;
             }
         }
 
@@ -1385,17 +1385,17 @@ namespace MngmntConsole
         {
             try
             {
-                JobTickedState = ConfigEditor.JobTickedState.JobTickedStateNew;
+                JobTickedState = ConfigEditor.JobTickedState.New;
 
                 FileInfo appinfo = new FileInfo(Application.ExecutablePath);
                 Process proc = new Process();
-                proc.StartInfo.FileName = appinfo.DirectoryName + "\\TicketEditor.exe";
+                proc.StartInfo.FileName = Path.Combine(appinfo.DirectoryName, "TicketEditor.exe");
                 // GetTempFileName creates an empty file on disk on every click. The path is handed
                 // to the editor, and this form does not delete it.
                 string tep = Path.GetTempFileName();
                 // The ticket editor receives one pipe-separated string of type, a new temp file
-                // path and state, using the enum names. For example: "|JobTickedTypeCreation
-                // |<temp path> |JobTickedStateNew". The spacing is passed exactly as written.
+                // path and state, using the enum names. For example: "|Creation
+                // |<temp path> |New". The spacing is passed exactly as written.
                 string my_cmd_line = "|" + JobTickedType + "  |" + tep + " |" + JobTickedState;
 
                 proc.StartInfo.Arguments = my_cmd_line;
@@ -1415,11 +1415,11 @@ namespace MngmntConsole
             {
                 // This differs from the New handler only in the state passed to the editor.
                 // JobTickedType comes from the radio button currently checked.
-                JobTickedState = ConfigEditor.JobTickedState.JobTickedStateOpenFile;
+                JobTickedState = ConfigEditor.JobTickedState.Open;
 
                 FileInfo appinfo = new FileInfo(Application.ExecutablePath);
                 Process proc = new Process();
-                proc.StartInfo.FileName = appinfo.DirectoryName + "\\TicketEditor.exe";
+                proc.StartInfo.FileName = Path.Combine(appinfo.DirectoryName, "TicketEditor.exe");
                 string tep = Path.GetTempFileName();
                 string my_cmd_line = "|" + JobTickedType + "  |" + tep + " |" + JobTickedState;
 

@@ -55,7 +55,7 @@ namespace MngmntConsole
         {
             Message msg_to_men = new Message(global::Common.NodeID.mngmntConsole, global::Common.NodeID.manager,
                global::Common.MessageType.PDF_Convertion_CANCEL_ALL, null);
-            MngmntNode.SendMessage(msg_to_men);
+            MngmntNode.MngmntNode.SendMessage(msg_to_men);
         }
         TND_PDFConversion m_PDFConversion;
     }

@@ -14,7 +14,7 @@ namespace MngmntConsole
            :base(treeNode, "Conversion")
        {
            MsgID_PDF_Processing_ALL_RUNNING = MessageType.PDF_Convertion_ALL_RUNNING; 
-           MsgID_PDF_Processing_CANCEL_ALL = MessageType.PDF_Convertion_ALL_RUNNING;
+           MsgID_PDF_Processing_CANCEL_ALL = MessageType.PDF_Convertion_CANCEL_ALL;
            MsgID_PDF_Processing_ONE_RUNNING = MessageType.PDF_Convertion_ONE_RUNNING;
            MsgID_PDF_Processing_STATISTIC = MessageType.PDF_Convertion_STATISTIC;
            MsgID_PDF_Processing_CANCEL = MessageType.PDF_Convertion_CANCEL;

@@ -12,7 +12,7 @@ namespace MngmntConsole
             : base(treeNode, "PDF creation")
         {
             MsgID_PDF_Processing_ALL_RUNNING = MessageType.PDF_Creation_ALL_RUNNING;
-            MsgID_PDF_Processing_CANCEL_ALL = MessageType.PDF_Creation_ALL_RUNNING;
+            MsgID_PDF_Processing_CANCEL_ALL = MessageType.PDF_Creation_CANCEL_ALL;
             MsgID_PDF_Processing_ONE_RUNNING = MessageType.PDF_Creation_ONE_RUNNING;
             MsgID_PDF_Processing_STATISTIC = MessageType.PDF_Creation_STATISTIC;
             MsgID_PDF_Processing_CANCEL = MessageType.PdfCreationCancel;

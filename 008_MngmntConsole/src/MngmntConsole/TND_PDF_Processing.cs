@@ -23,6 +23,7 @@ namespace MngmntConsole
 
             TreeNode.Text = m_text;
             TreeNode.Tag = this;
+            TreeNode.ContextMenuStrip = Context.m_cntxmnu_tree_node;
             m_statistics = new TreeNode();
             TreeNode.Nodes.Add(m_statistics);
         }
@@ -43,7 +44,7 @@ namespace MngmntConsole
         {
             Message msg_to_men = new Message(global::Common.NodeID.mngmntConsole, global::Common.NodeID.manager,
                this.m_PDF_Processing_CANCEL_ALL, null);
-            MngmntNode.SendMessage(msg_to_men);
+            MngmntNode.MngmntNode.SendMessage(msg_to_men);
         }
 
         /// <summary>
@@ -57,10 +58,10 @@ namespace MngmntConsole
             m_PdfFilesProcessing.Clear();
 
             Message msg = new Message(global::Common.NodeID.mngmntConsole, global::Common.NodeID.manager, m_PDF_Processing_STATISTIC, null);
-            MngmntNode.SendMessage(msg);
+            MngmntNode.MngmntNode.SendMessage(msg);
 
             msg = new Message(global::Common.NodeID.mngmntConsole, global::Common.NodeID.manager, m_PDF_Processing_ALL_RUNNING, null);
-            MngmntNode.SendMessage(msg);
+            MngmntNode.MngmntNode.SendMessage(msg);
         }
 
         /// <summary>
@@ -297,7 +298,7 @@ namespace MngmntConsole
                 // The correlation carries the object id, which tells the manager which job to
                 // cancel.
                 msg_to_men.m_correlation = m_object_id;
-                MngmntNode.SendMessage(msg_to_men);
+                MngmntNode.MngmntNode.SendMessage(msg_to_men);
             }
         }
 
