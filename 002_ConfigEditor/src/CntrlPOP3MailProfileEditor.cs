@@ -5,8 +5,8 @@ using DataHolders;
 namespace ConfigEditor
 {
     /// <summary>
-    /// Edits one POP3 profile: its name, on flag, priority, how often the mailboxes are scanned
-    /// and how answers are sent again; clones or deletes the profile.
+    /// Edits one POP3 or MS Exchange (web service) profile: its name, on flag, priority, how often
+    /// the mailboxes are scanned and how answers are sent again; clones or deletes the profile.
     /// </summary>
     public class CntrlPOP3MailProfileEditor : CntrlConfigElmEditorBase
     {
@@ -40,29 +40,29 @@ namespace ConfigEditor
             m_nud_resend_attemts_count.Maximum = Common.resend_attemts_count_max;
         }
 
-        private TreeNodeData_POP3MailProfile Data
+        private IMailProfileNode Data
         {
-            get { return (TreeNodeData_POP3MailProfile)m_tree_node_data; }
+            get { return (IMailProfileNode)m_tree_node_data; }
         }
 
         internal override void UpdateControls()
         {
-            m_txt_name.Text = Data.m_name.Value;
-            m_chkbox_on.Checked = Data.m_on.Value;
-            m_nud_priority.Value = Data.m_priority.Value;
-            m_nud_scan_interval.Value = ((XmlIntHolder)Data.m_scan_interval).Value;
-            m_nud_resend_interval.Value = ((XmlIntHolder)Data.m_resend_interval).Value;
-            m_nud_resend_attemts_count.Value = ((XmlIntHolder)Data.m_resend_attemts_count).Value;
+            m_txt_name.Text = Data.Name.Value;
+            m_chkbox_on.Checked = Data.On.Value;
+            m_nud_priority.Value = Data.Priority.Value;
+            m_nud_scan_interval.Value = ((XmlIntHolder)Data.ScanInterval).Value;
+            m_nud_resend_interval.Value = ((XmlIntHolder)Data.ResendInterval).Value;
+            m_nud_resend_attemts_count.Value = ((XmlIntHolder)Data.ResendAttemtsCount).Value;
         }
 
         internal override void UpdateData()
         {
-            Data.m_name.Value = m_txt_name.Text;
-            Data.m_on.Value = m_chkbox_on.Checked;
-            Data.m_priority.Value = (int)m_nud_priority.Value;
-            ((XmlIntHolder)Data.m_scan_interval).Value = (int)m_nud_scan_interval.Value;
-            ((XmlIntHolder)Data.m_resend_interval).Value = (int)m_nud_resend_interval.Value;
-            ((XmlIntHolder)Data.m_resend_attemts_count).Value = (int)m_nud_resend_attemts_count.Value;
+            Data.Name.Value = m_txt_name.Text;
+            Data.On.Value = m_chkbox_on.Checked;
+            Data.Priority.Value = (int)m_nud_priority.Value;
+            ((XmlIntHolder)Data.ScanInterval).Value = (int)m_nud_scan_interval.Value;
+            ((XmlIntHolder)Data.ResendInterval).Value = (int)m_nud_resend_interval.Value;
+            ((XmlIntHolder)Data.ResendAttemtsCount).Value = (int)m_nud_resend_attemts_count.Value;
         }
 
         private void CntrlPOP3MailProfileEditor_Validated(object sender, EventArgs e)

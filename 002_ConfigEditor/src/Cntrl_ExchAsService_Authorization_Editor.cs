@@ -203,17 +203,17 @@ namespace ConfigEditor
             m_clmnhdr_domain_emailadress.Width = Properties.Settings.Default.clmnhdr_domain_emailadress_with;
         }
 
-        private TreeNodeData_ExchAsService_Authorization Data
+        private IAuthorizationNode Data
         {
             get
             {
-                return (TreeNodeData_ExchAsService_Authorization)m_tree_node_data;
+                return (IAuthorizationNode)m_tree_node_data;
             }
         }
 
         internal override void UpdateControls()
         {
-            m_cbox_node_on_off.Checked = Data.m_on.Value;
+            m_cbox_node_on_off.Checked = Data.On.Value;
             // Clearing first keeps repeated calls from duplicating rows.
             m_lstvw_authorisations.Items.Clear();
             ListViewItem item;
@@ -228,7 +228,7 @@ namespace ConfigEditor
 
         internal override void UpdateData()
         {
-            this.Data.m_on.Value = m_cbox_node_on_off.Checked;
+            this.Data.On.Value = m_cbox_node_on_off.Checked;
 
             // The whole list is rebuilt in list-view order and replaces Data.AuthorizationItems.
             List<AuthorizationItem> authItems = new

@@ -12,7 +12,7 @@ namespace ConfigEditor
   /// Tree-node data for the "User restrictions" element of an Exchange profile; it works like the
   /// POP3 version.
   /// </summary>
-  internal class TreeNodeData_ExchAsService_Authorization : TreeNodeData
+  internal class TreeNodeData_ExchAsService_Authorization : TreeNodeData, IAuthorizationNode
   {
     protected static readonly Cntrl_ExchAsService_Authorization_Editor m_editor = null;
 
@@ -21,6 +21,8 @@ namespace ConfigEditor
     static public string m_node_name_deafault = "User restrictions";
 
     public XmlBoolHolder m_on;
+
+    XmlBoolHolder IAuthorizationNode.On { get { return m_on; } }
     
     public List<AuthorizationItem> AuthorizationItems
     {

@@ -11,7 +11,7 @@ namespace ConfigEditor
   /// Tree-node data for one Exchange mail profile; holds the name, priority, on flag and timing
   /// limits, and its binding child.
   /// </summary>
-  internal class TreeNodeData_ExchAsService_MailProfile : TreeNodeData
+  internal class TreeNodeData_ExchAsService_MailProfile : TreeNodeData, IMailProfileNode
   {
     protected static readonly Cntrl_ExchAsService_MailProfile_Editor m_editor = null;
 
@@ -23,6 +23,13 @@ namespace ConfigEditor
     public XmlIntHolder_Validated m_scan_interval;
     public XmlIntHolder_Validated m_resend_interval;
     public XmlIntHolder_Validated m_resend_attemts_count;
+
+    XmlStringHolder_Validated IMailProfileNode.Name { get { return m_name; } }
+    XmlBoolHolder IMailProfileNode.On { get { return m_on; } }
+    XmlIntHolder IMailProfileNode.Priority { get { return m_priority; } }
+    XmlIntHolder_Validated IMailProfileNode.ScanInterval { get { return m_scan_interval; } }
+    XmlIntHolder_Validated IMailProfileNode.ResendInterval { get { return m_resend_interval; } }
+    XmlIntHolder_Validated IMailProfileNode.ResendAttemtsCount { get { return m_resend_attemts_count; } }
 
     /// <summary>
     /// Searches the tree children, not the XML, so the result is null until the binding node has

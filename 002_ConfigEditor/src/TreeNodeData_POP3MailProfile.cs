@@ -54,7 +54,7 @@ namespace ConfigEditor
   /// <summary>
   /// One POP3 mail profile: name, priority, on flag, scan and resend settings.
   /// </summary>
-  class TreeNodeData_POP3MailProfile : TreeNodeData
+  class TreeNodeData_POP3MailProfile : TreeNodeData, IMailProfileNode
   {
     protected static readonly CntrlPOP3MailProfileEditor m_editor = null;
     public static readonly String m_xml_node_tag = Common.xml_tag_cfg_profile;
@@ -65,6 +65,13 @@ namespace ConfigEditor
     public XmlIntHolder_Validated m_scan_interval;
     public XmlIntHolder_Validated m_resend_interval;
     public XmlIntHolder_Validated m_resend_attemts_count;
+
+    XmlStringHolder_Validated IMailProfileNode.Name { get { return m_name; } }
+    XmlBoolHolder IMailProfileNode.On { get { return m_on; } }
+    XmlIntHolder IMailProfileNode.Priority { get { return m_priority; } }
+    XmlIntHolder_Validated IMailProfileNode.ScanInterval { get { return m_scan_interval; } }
+    XmlIntHolder_Validated IMailProfileNode.ResendInterval { get { return m_resend_interval; } }
+    XmlIntHolder_Validated IMailProfileNode.ResendAttemtsCount { get { return m_resend_attemts_count; } }
 
 
     static TreeNodeData_POP3MailProfile()

@@ -12,13 +12,15 @@ namespace ConfigEditor
   /// Tree-node data for the "User restrictions" element of a POP3 mail profile; its on flag drives
   /// the node caption and whether the element is validated at all.
   /// </summary>
-  internal class TreeNodeData_POP3MailProfile_Authorization : TreeNodeData
+  internal class TreeNodeData_POP3MailProfile_Authorization : TreeNodeData, IAuthorizationNode
   {
     protected static readonly CntrlPOP3MailProfile_AuthorizationEditor m_editor = null;
 
     public static readonly string m_xml_node_tag = Common.xml_tag_cfg_authorization;
 
     public XmlBoolHolder m_on;
+
+    XmlBoolHolder IAuthorizationNode.On { get { return m_on; } }
 
     public List<AuthorizationItem> AuthorizationItems
     {
