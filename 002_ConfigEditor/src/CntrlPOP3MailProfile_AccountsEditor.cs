@@ -4,25 +4,36 @@ using System.Windows.Forms;
 namespace ConfigEditor
 {
     /// <summary>
-    /// Adds new e-mail accounts to a POP3 profile.
+    /// Adds new e-mail accounts to a POP3 or MS Exchange profile, new MAPI profiles, POP3 profiles or
+    /// watched folders.
     /// </summary>
     public class CntrlPOP3MailProfile_AccountsEditor : CntrlConfigElmEditorBase
     {
         private System.ComponentModel.IContainer components = null;
-        private Button m_btn_new;
+        protected Button m_btn_new;
 
         public CntrlPOP3MailProfile_AccountsEditor()
         {
             InitializeComponent();
         }
 
-        private TreeNodeData_POP3MailProfile_Accounts Data
+        protected CntrlPOP3MailProfile_AccountsEditor(string new_button_text) : this()
         {
-            get { return (TreeNodeData_POP3MailProfile_Accounts)m_tree_node_data; }
+            m_btn_new.Text = new_button_text;
         }
 
+        private IProfilesNode Data
+        {
+            get { return (IProfilesNode)m_tree_node_data; }
+        }
+
+        /// <summary>
+        /// The editor's data is written first, because selecting the new entry moves to its editor
+        /// without validating this one.
+        /// </summary>
         private void m_btn_new_Click(object sender, EventArgs e)
         {
+            UpdateData();
             TreeNode new_data_node = Data.CreateNewProfile();
             if (new_data_node != null)
                 new_data_node.TreeView.SelectedNode = new_data_node;

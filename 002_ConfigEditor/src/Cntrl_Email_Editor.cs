@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace ConfigEditor
 {
     /// <summary>
-    /// Control shown for the 'Watched e-mail accounts' section of a configuration. The section has no
-    /// settings of its own; it says what its nodes below are for.
+    /// Control shown for the 'Watched e-mail accounts' section of a configuration, and for the other
+    /// sections with no settings of their own; it says what their nodes below are for.
     /// </summary>
     public class Cntrl_Email_Editor : ConfigEditor.CntrlConfigElmEditorBase
     {
@@ -58,6 +58,11 @@ namespace ConfigEditor
         public Cntrl_Email_Editor()
         {
             InitializeComponent();
+        }
+
+        protected Cntrl_Email_Editor(string description) : this()
+        {
+            m_lbl_description.Text = description;
         }
     }
 }

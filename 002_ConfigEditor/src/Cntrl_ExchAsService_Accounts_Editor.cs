@@ -1,74 +1,9 @@
-using System;
-using System.Windows.Forms;
-
 namespace ConfigEditor
 {
     /// <summary>
-    /// Adds new e-mail accounts to an MS Exchange profile.
+    /// Adds new e-mail accounts to an MS Exchange profile. It is the POP3 profile's editor.
     /// </summary>
-    public class Cntrl_ExchAsService_Accounts_Editor : CntrlConfigElmEditorBase
+    public class Cntrl_ExchAsService_Accounts_Editor : CntrlPOP3MailProfile_AccountsEditor
     {
-        private System.ComponentModel.IContainer components = null;
-        private Button m_btn_new;
-
-        public Cntrl_ExchAsService_Accounts_Editor()
-        {
-            InitializeComponent();
-        }
-
-        private TreeNodeData_ExchAsService_Accounts Data
-        {
-            get { return (TreeNodeData_ExchAsService_Accounts)m_tree_node_data; }
-        }
-
-        private void m_btn_new_Click(object sender, EventArgs e)
-        {
-            TreeNode new_data_node = Data.CreateNewProfile();
-            if (new_data_node != null)
-                new_data_node.TreeView.SelectedNode = new_data_node;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Windows Form Designer generated code
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.m_btn_new = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // 
-            // m_btn_new
-            // 
-            this.m_btn_new.Location = new System.Drawing.Point(3, 8);
-            this.m_btn_new.Name = "m_btn_new";
-            this.m_btn_new.Size = new System.Drawing.Size(160, 23);
-            this.m_btn_new.TabIndex = 0;
-            this.m_btn_new.Text = "New Email Account";
-            this.m_btn_new.UseVisualStyleBackColor = true;
-            this.m_btn_new.Click += new System.EventHandler(this.m_btn_new_Click);
-            // 
-            // Cntrl_ExchAsService_Accounts_Editor
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.Controls.Add(this.m_btn_new);
-            this.MinimumSize = new System.Drawing.Size(223, 87);
-            this.Name = "Cntrl_ExchAsService_Accounts_Editor";
-            this.Size = new System.Drawing.Size(223, 87);
-            this.ResumeLayout(false);
-            this.PerformLayout();
-
-        }
-        #endregion
     }
 }

@@ -9,7 +9,7 @@ namespace ConfigEditor
   /// <summary>
   /// Tree-node data for the accounts container of an Exchange profile.
   /// </summary>
-  internal class TreeNodeData_ExchAsService_Accounts : TreeNodeData
+  internal class TreeNodeData_ExchAsService_Accounts : TreeNodeData, IProfilesNode
   {
     protected static readonly Cntrl_ExchAsService_Accounts_Editor m_editor = null;
 

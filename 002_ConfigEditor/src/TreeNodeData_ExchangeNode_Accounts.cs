@@ -9,7 +9,7 @@ namespace ConfigEditor
   /// <summary>
   /// Container node for the MAPI profiles; it has no settings of its own.
   /// </summary>
-  class TreeNodeData_ExchangeNode_Accounts : TreeNodeData
+  class TreeNodeData_ExchangeNode_Accounts : TreeNodeData, IProfilesNode
   {
     #region Static members
     protected static readonly Cntrl_ExchangeNode_Accounts_Editor m_editor;

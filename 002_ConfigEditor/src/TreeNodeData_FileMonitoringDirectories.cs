@@ -8,7 +8,7 @@ namespace ConfigEditor
   /// <summary>
   /// Node listing the watched folder entries directly beneath it.
   /// </summary>
-  class TreeNodeData_FileMonitoringDirectories : TreeNodeData
+  class TreeNodeData_FileMonitoringDirectories : TreeNodeData, IOnOffNode, IProfilesNode
   {
     #region Static members
     protected static readonly CntrlFileMonitoringDirectoriesEditor m_editor;
@@ -90,5 +90,8 @@ namespace ConfigEditor
     //-----------------------Properties---------------------------------
     //------------------------------------------------------------------
     public XmlBoolHolder m_on;
+
+    XmlBoolHolder IOnOffNode.On { get { return m_on; } }
+    TreeNode IProfilesNode.CreateNewProfile() { return CreateNewInOutDirs(); }
   }
 }

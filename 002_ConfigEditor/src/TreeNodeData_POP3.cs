@@ -10,11 +10,13 @@ namespace ConfigEditor
   /// <summary>
   /// POP3 root node; its label shows whether it is on, and it is validated only when on.
   /// </summary>
-  class TreeNodeData_POP3 : TreeNodeData
+  class TreeNodeData_POP3 : TreeNodeData, IOnOffNode, IProfilesNode
   {
     public static String m_node_name_deafault = "POP3";
     public static readonly String m_xml_node_tag = Common.xml_tag_cfg_pop3;
     public XmlBoolHolder m_on;
+
+    XmlBoolHolder IOnOffNode.On { get { return m_on; } }
 
     protected static readonly CntrlPOP3NodeEditor m_editor = null;
 

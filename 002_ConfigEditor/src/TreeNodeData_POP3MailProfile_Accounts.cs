@@ -10,7 +10,7 @@ namespace ConfigEditor
   /// Tree-node data for the accounts container of a POP3 profile; it only holds account items and
   /// creates new ones.
   /// </summary>
-  internal class TreeNodeData_POP3MailProfile_Accounts : TreeNodeData
+  internal class TreeNodeData_POP3MailProfile_Accounts : TreeNodeData, IProfilesNode
   {
     protected static readonly CntrlPOP3MailProfile_AccountsEditor m_editor = null;
 

@@ -4,8 +4,8 @@ using DataHolders;
 namespace TicketEditor
 {
     /// <summary>
-    /// Panel of the Searchable PDF group. Its one conversion type has no further options, so the
-    /// panel binds and writes back only ConversionVariant.
+    /// Panel of the Searchable PDF group, and of the other groups (XML) whose one conversion type has
+    /// no further options: the panel binds and writes back only ConversionVariant.
     /// </summary>
     internal class Cntrl_PDF_To_PDF : Cntrl_PDF_ToBase
     {
@@ -18,6 +18,15 @@ namespace TicketEditor
         public Cntrl_PDF_To_PDF()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The panel of another group with one conversion type: its group box and file format texts.
+        /// </summary>
+        protected Cntrl_PDF_To_PDF(string group_text, string file_format_text) : this()
+        {
+            groupBox1.Text = group_text;
+            label1.Text = file_format_text;
         }
 
         protected override void BindData()

@@ -1,85 +1,12 @@
-using System.Windows.Forms;
-using DataHolders;
-
 namespace TicketEditor
 {
     /// <summary>
-    /// Panel of the XML group. Its one conversion type has no further options, so the panel binds
-    /// and writes back only ConversionVariant.
+    /// Panel of the XML group: the Searchable PDF panel with its own texts.
     /// </summary>
-    internal class Cntrl_PDF_To_XML : Cntrl_PDF_ToBase
+    internal class Cntrl_PDF_To_XML : Cntrl_PDF_To_PDF
     {
-        private XmlStringHolder m_ConversionType; //Conversion.ConversionVariant
-
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Label label1;
-
-        public Cntrl_PDF_To_XML()
+        public Cntrl_PDF_To_XML() : base("XML Conversion Type  ", "File Format:  XML")
         {
-            InitializeComponent();
-        }
-
-        protected override void BindData()
-        {
-            m_ConversionType = Util.CreateXmlNodeAndXmlHolder<XmlStringHolder>(m_XmlNodeParameters, Common.xml_tag_tic_ConversionVariant);
-        }
-
-        protected override void UpdateControls()
-        {
-        }
-
-        public override void UpdateData()
-        {
-            m_ConversionType.Value = Conversion.ConversionTypeToConversionVariant(ConversionType);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.groupBox1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // groupBox1
-            // 
-            this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Location = new System.Drawing.Point(4, 0);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(433, 93);
-            this.groupBox1.TabIndex = 0;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "XML Conversion Type  ";
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(15, 40);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(88, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "File Format:  XML";
-            // 
-            // Cntrl_PDF_To_XML
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.groupBox1);
-            this.Name = "Cntrl_PDF_To_XML";
-            this.Size = new System.Drawing.Size(446, 310);
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
     }
 }
