@@ -11,8 +11,8 @@ using ConfigEditor;
 using Xunit;
 
 /// <summary>
-/// The mail, watched-folder and ticket-path editors, driven through CntrlConfigFileEditor_2 as the
-/// console hosts it, on a copy of bin/PDFServer.cfg.
+/// The mail, watched-folder and ticket-path editors and the Validate button, driven through
+/// CntrlConfigFileEditor_2 as the console hosts it, on a copy of bin/PDFServer.cfg.
 /// </summary>
 public class ConfigEditorMailTests
 {
@@ -119,7 +119,8 @@ public class ConfigEditorMailTests
         Assert.NotNull(doc.SelectSingleNode("//MS_Exchange/exchange2/profile[name='New MS Exchange Profile']/binding"));
         Assert.NotNull(doc.SelectSingleNode("//MS_Exchange/exchange2/profile/accounts/item[name='New Email Account']"));
 
-        // The saved file has every section; each of its nodes shows its editor.
+        // The saved file has every section; each of its nodes shows its editor. Clicking through
+        // them, with the console's ValidateChildren after each, changes nothing.
         Load(fe, cfg);
         TreeView tree = (TreeView)Get(ce, "m_tree_view");
         List<TreeNode> nodes = All(tree.Nodes).ToList();
@@ -129,7 +130,9 @@ public class ConfigEditorMailTests
         {
             tree.SelectedNode = tn;
             Assert.True(Get(ce, "m_bound_editor") != null, tn.Text);
+            fe.ParentForm.ValidateChildren();
         }
+        Assert.False(ce.IsChanged);
         Assert.True(s_boxes.Count == 0, string.Join("\n", s_boxes));
         File.Delete(cfg);
     }
@@ -170,6 +173,27 @@ public class ConfigEditorMailTests
             .Cast<Validation.ValidationResult>().SelectMany(r => r.Errors).Select(err => err.Message);
         Assert.Contains(errors, msg => msg.Contains("The same domain and user name: same_user"));
         Assert.True(s_boxes.Count == 0, string.Join("\n", s_boxes));
+        File.Delete(cfg);
+    }
+
+    [Fact]
+    public void ValidationRejectsFileWithoutCurrentConfiguration()
+    {
+        InBin.Run(ValidationRejectsBody);
+    }
+
+    /// <summary>
+    /// Validate writes the editor's contents to a file and has the validation library check it; a
+    /// current name that names no configuration is refused with the library's message.
+    /// </summary>
+    static void ValidationRejectsBody()
+    {
+        string cfg;
+        CntrlConfigFileEditor_2 fe = Open(out cfg);
+        File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("<current>Default</current>", "<current>Missing</current>"));
+        Load(fe, cfg);
+        Assert.False(fe.validate());
+        Assert.Matches("^Warning: .+: there is no configuration .+ whose name is PDFServer/Configurations/current\\.$", Assert.Single(s_boxes));
         File.Delete(cfg);
     }
 

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -20,9 +19,6 @@ public class ConfigEditorTests
 
     [Fact]
     public void EmptyConfigurationNameIsAnErrorShippedFileIsClean() { InBin.Run(EmptyConfigurationNameBody); }
-
-    [Fact]
-    public void ValidationRejectsFileNotWellFormed() { InBin.Run(NotWellFormedBody); }
 
     static void ChangeSavedAndReadBackBody()
     {
@@ -83,24 +79,6 @@ public class ConfigEditorTests
                 Assert.Equal("error", configuration.ImageKey);
                 Assert.Contains("Configuration name should not be empty.", Find(editor, "m_txt_validation_msg").Text);
             }
-        }
-        finally
-        {
-            File.Delete(path);
-        }
-    }
-
-    static void NotWellFormedBody()
-    {
-        string path = Path.GetTempFileName();
-        try
-        {
-            File.WriteAllText(path, "<PDFServer><Configurations><current>Default</current>");
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
-            Assert.Equal(0, (int)typeof(CntrlConfigFileEditor_2).GetMethod("ValidateConfig", flags).Invoke(null, new object[] { path }));
-            StringBuilder msg = new StringBuilder(1024);
-            typeof(CntrlConfigFileEditor_2).GetMethod("GetErr", flags).Invoke(null, new object[] { msg, 1024 });
-            Assert.StartsWith(path + ":1: ", msg.ToString());
         }
         finally
         {

@@ -288,13 +288,11 @@ public class ConsoleTests
 
         ConsoleUi.WithMainForm((form, console, boxes) =>
         {
-            string empty_answer = null, pin_answer = null;
+            string pin_answer = null;
             bool open_after_refusal = false;
             ConsoleUi.Watch("Pin_Dialog", dialog =>
             {
                 Label message = ConsoleUi.Get<Label>(dialog, "m_lbl_message");
-                ConsoleUi.Click(ConsoleUi.Get<Button>(dialog, "m_btn_ok"));
-                empty_answer = message.Text;
                 ConsoleUi.Get<TextBox>(dialog, "m_txt_pin").Text = "1234-5678";
                 ConsoleUi.Click(ConsoleUi.Get<Button>(dialog, "m_btn_ok"));
                 pin_answer = message.Text;
@@ -302,7 +300,6 @@ public class ConsoleTests
                 ConsoleUi.Click(ConsoleUi.Get<Button>(dialog, "m_btn_cancel"));
             }, boxes);
             ConsoleUi.Click(ConsoleUi.Get<Control>(form, "m_main_form_buy_now_btn"));
-            Assert.Equal("Please enter the PIN.", empty_answer);
             Assert.StartsWith("The PIN was not accepted.", pin_answer);
             Assert.True(open_after_refusal);
             Assert.Equal(Color.Red, ConsoleUi.Get<Color>(console, "m_pin_button_forecolor_current"));

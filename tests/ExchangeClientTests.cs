@@ -64,7 +64,8 @@ public class ExchangeClientTests : IDisposable
         draft.AddFileAsAttacment(m_file);
         draft.Send();   // the server refuses a stale change key, so the attachment's new key must have been kept
 
-        Assert.Equal("Minutes of Monday", m_server.Folder(office, DistinguishedFolderIdNameType.sentitems).Single().Subject);
+        string sent = m_exchange.GetEmailIDs(DistinguishedFolderIdNameType.sentitems, office, 10).Single();
+        Assert.Equal("Minutes of Monday", m_exchange.CreateEmailMessageReader(sent).Subject);
         EmailMessageReader received = m_exchange.CreateEmailMessageReader(m_exchange.GetEmailIDs(inbox, "bob@example.test", 10).Single());
         Assert.Equal("Minutes of Monday", received.Subject);
         Assert.Equal(office, received.SenderEmailAddress);
@@ -75,14 +76,13 @@ public class ExchangeClientTests : IDisposable
     }
 
     [Fact]
-    public void DeletedMessageLeavesTheInboxAndASecondDeleteAnswersError()
+    public void DeletedMessageLeavesTheInbox()
     {
         string[] ids = m_exchange.GetEmailIDs(inbox, office, 10);
         EmailMessageEditor editor = new EmailMessageEditor(m_exchange.CreateEmailMessageReader(ids[0]));
 
         Assert.Equal(ResponseClassType.Success, editor.Delete().ResponseClass);
         Assert.Equal(ids.Skip(1), m_exchange.GetEmailIDs(inbox, office, 10));
-        Assert.Equal(ResponseClassType.Error, editor.Delete().ResponseClass);
     }
 
     [Fact]

@@ -43,16 +43,28 @@ public static class InBin
         info.WorkingDirectory = Dir;
         info.EnvironmentVariables["MONO_IOMAP"] = "all";
         info.EnvironmentVariables["PATH"] = Dir + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
-        using (Process process = Process.Start(info))
+        // A fresh home with the Desktop folder Mono's file dialogs need, so what earlier runs left
+        // in ~/.mono/mwf_config does not reach the dialogs the tests answer.
+        string home = Path.Combine(Path.GetTempPath(), "InBinHome" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(home, "Desktop"));
+        info.EnvironmentVariables["HOME"] = home;
+        try
         {
-            var output = process.StandardOutput.ReadToEndAsync();
-            var error = process.StandardError.ReadToEndAsync();
-            if (!process.WaitForExit(timeout_seconds * 1000))
+            using (Process process = Process.Start(info))
             {
-                process.Kill();
-                Assert.Fail(body.Method.Name + " did not end within " + timeout_seconds + " s\n" + output.Result + error.Result);
+                var output = process.StandardOutput.ReadToEndAsync();
+                var error = process.StandardError.ReadToEndAsync();
+                if (!process.WaitForExit(timeout_seconds * 1000))
+                {
+                    process.Kill();
+                    Assert.Fail(body.Method.Name + " did not end within " + timeout_seconds + " s\n" + output.Result + error.Result);
+                }
+                Assert.True(process.ExitCode == 0, output.Result + error.Result);
             }
-            Assert.True(process.ExitCode == 0, output.Result + error.Result);
+        }
+        finally
+        {
+            Directory.Delete(home, true);
         }
     }
 }

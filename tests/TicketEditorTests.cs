@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TicketEditor;
 using Xunit;
@@ -9,16 +10,17 @@ using Xunit;
 /// <summary>
 /// TicketEditor's MainForm as the console starts it: "|type  |hand-back file |state" on the command
 /// line, the saved ticket's path in the hand-back file after closing. The bodies run in bin/Tests.exe
-/// with that command line; the file dialogs get the ticket path and message boxes are closed.
+/// with that command line; the file dialogs get the ticket path and message boxes are answered.
+/// The creation ticket's tests share the helpers.
 /// </summary>
 public class TicketEditorTests
 {
-    static string CommandLine(string type, string dir, string state)
+    internal static string CommandLine(string type, string dir, string state)
     {
         return "|" + type + "  |" + Path.Combine(dir, "handback.txt") + " |" + state;
     }
 
-    static string NewDir()
+    internal static string NewDir()
     {
         string dir = Path.Combine(Path.GetTempPath(), "TicketEditorTests" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
@@ -100,31 +102,31 @@ public class TicketEditorTests
     static void MalformedCommandLine()
     {
         int editors = -1;
-        List<string> captions = Show(null, form =>
+        List<string> boxes = Show(null, form =>
         {
             editors = All(form).OfType<Cntrl_TicketEditorBase>().Count();
             Find<Button>(form, "Close").PerformClick();
         });
-        Assert.Equal(new[] { "Error" }, captions);
+        Assert.StartsWith("Error: ", Assert.Single(boxes));
         Assert.Equal(0, editors);
     }
 
     /// <summary>
     /// The ticket beside the hand-back file named on the command line ("|path").
     /// </summary>
-    static string Ticket(string extension)
+    internal static string Ticket(string extension)
     {
         return Path.Combine(Path.GetDirectoryName(Environment.GetCommandLineArgs()[3].Substring(1)), "ticket." + extension);
     }
 
     /// <summary>
     /// Runs MainForm as Program.Main does and the steps once it is shown. Every file dialog gets
-    /// the path and its Save/Open button; every message box is closed. Returns the captions of the
-    /// message boxes.
+    /// the path and its Save/Open button; a message box that asks is answered No, any other is
+    /// closed. Returns the message boxes as "caption: text".
     /// </summary>
-    static List<string> Show(string path, Action<MainForm> steps)
+    internal static List<string> Show(string path, Action<MainForm> steps)
     {
-        List<string> captions = new List<string>();
+        List<string> boxes = new List<string>();
         MainForm form = new MainForm();
         form.Shown += delegate
         {
@@ -136,24 +138,29 @@ public class TicketEditorTests
         };
         using (new System.Threading.Timer(_ =>
         {
-            try { form.BeginInvoke(new Action(() => Answer(path, captions))); }
+            try { form.BeginInvoke(new Action(() => Answer(path, boxes))); }
             catch (InvalidOperationException) { }
         }, null, 500, 500))
         {
             Application.Run(form);
         }
-        return captions;
+        return boxes;
     }
 
-    static void Answer(string path, List<string> captions)
+    static void Answer(string path, List<string> boxes)
     {
         foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
         {
             ComboBox file_name = All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             if (file_name == null)
             {
-                captions.Add(dialog.Text);
-                dialog.Close();
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                boxes.Add(dialog.Text + ": " + (text == null ? "" : text.GetValue(dialog)));
+                Button no = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                if (no != null)
+                    no.PerformClick();
+                else
+                    dialog.Close();
                 continue;
             }
             file_name.Text = path;
@@ -161,13 +168,16 @@ public class TicketEditorTests
         }
     }
 
-    static IEnumerable<Control> All(Control parent)
+    internal static IEnumerable<Control> All(Control parent)
     {
         return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
     }
 
-    static T Find<T>(Control parent, string text) where T : Control
+    /// <summary>
+    /// The first control of the type with the text or name; with null, the first of the type.
+    /// </summary>
+    internal static T Find<T>(Control parent, string text) where T : Control
     {
-        return All(parent).OfType<T>().First(c => text == null || c.Text == text);
+        return All(parent).OfType<T>().First(c => text == null || c.Text == text || c.Name == text);
     }
 }

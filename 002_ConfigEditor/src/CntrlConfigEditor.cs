@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using Validation;
@@ -118,15 +119,31 @@ namespace ConfigEditor
                 ChangedEvnt(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The holders write their values back, unchanged, whenever an editor loses focus, and a
+        /// list is written anew: the contents are changed only while they differ from those loaded
+        /// or saved.
+        /// </summary>
         private void Contents_Changed(object sender, XmlNodeChangedEventArgs e)
         {
             m_deffered_validation.OnCall();
-            if (!m_context.Changed)
+            bool changed = Normalized(m_contents) != Normalized(m_context.OriginalXmlDocument);
+            if (changed != m_context.Changed)
             {
-                m_context.Changed = true;
+                m_context.Changed = changed;
                 if (ChangedEvnt != null)
                     ChangedEvnt(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// The document's text without the white space between elements; an empty element is
+        /// written one way.
+        /// </summary>
+        private static string Normalized(XmlDocument doc)
+        {
+            string xml = Regex.Replace(doc.OuterXml, @">\s+<", "><");
+            return Regex.Replace(xml, @"<([^\s>/]+)([^>]*)></\1>", "<$1$2 />");
         }
 
         private void m_timer_Tick(object sender, EventArgs e)

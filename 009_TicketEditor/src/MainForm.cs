@@ -381,10 +381,9 @@ namespace TicketEditor
 				if ( pipePosition == -1 )
 					return;
 
-				// The state is everything after the third '|', less the closing quote of a command
-				// line given as one quoted argument. An unknown name makes Enum.Parse throw, which is
-				// reported below.
-				type = ml.Substring( pipePosition + 1, ml.Length - (pipePosition + 1) ).TrimEnd( '"' );
+				// The state is everything after the third '|'. An unknown name makes Enum.Parse
+				// throw, which is reported below.
+				type = ml.Substring( pipePosition + 1, ml.Length - (pipePosition + 1) );
 				JobTickedState jobState = (JobTickedState) Enum.Parse( typeof( JobTickedState ), type );
 
 				// Блокировка меню "Открыть"

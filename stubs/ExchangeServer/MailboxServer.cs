@@ -4,7 +4,6 @@
 // store of mailbox folders. The store is seeded from an XML file of messages (a t:Items element of
 // t:Message elements); each seeded message lies in the inbox of its first To recipient. Sending moves
 // a message to the sender's sentitems and delivers a copy to the inbox of each To and Cc recipient.
-//   mono ExchangeServerStandIn.exe <port> [<seed file>]   (default seed: ExchangeClientExample.Inbox.xml beside it)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,15 +56,6 @@ namespace ExchangeServer
 
         public string Url { get; private set; }
 
-        public static void Main(string[] args)
-        {
-            string seed_file = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExchangeClientExample.Inbox.xml");
-            MailboxServer server = new MailboxServer(int.Parse(args[0]), seed_file);
-            server.Start();
-            Console.WriteLine(server.Url);
-            Thread.Sleep(Timeout.Infinite);
-        }
-
         /// <summary>
         /// A port on 127.0.0.1 that nothing listens on at the moment.
         /// </summary>
@@ -89,17 +79,6 @@ namespace ExchangeServer
         {
             m_listener.Close();
             m_thread.Join();
-        }
-
-        /// <summary>
-        /// The messages a folder of a mailbox holds, in the order they were stored.
-        /// </summary>
-        public MessageType[] Folder(string mailbox, DistinguishedFolderIdNameType folder)
-        {
-            lock (m_items)
-            {
-                return m_items.Where(e => e.Mailbox == mailbox && e.Folder == folder).Select(e => e.Msg).ToArray();
-            }
         }
 
         #region SOAP

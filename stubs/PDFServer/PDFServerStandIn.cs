@@ -33,7 +33,7 @@ namespace PDFServerStandIn
     }
 
     /// <summary>
-    /// What the server uses of the current configuration (see CONFIG_LAYOUT in the shared design).
+    /// What the server uses of the current configuration of PDFServer.cfg.
     /// </summary>
     class Configuration
     {

@@ -24,13 +24,7 @@ namespace Registration
 
 		private void m_btn_ok_Click(object sender, EventArgs e)
 		{
-			string pin = m_txt_pin.Text.Trim();
-			if (pin == string.Empty)
-			{
-				m_lbl_message.Text = "Please enter the PIN.";
-				return;
-			}
-			if (!GARMENIX.PMProxy.ActivatePin(pin))
+			if (!GARMENIX.PMProxy.ActivatePin(m_txt_pin.Text))
 			{
 				m_lbl_message.Text = "The PIN was not accepted. " + Common.product_name + " is not activated.";
 				return;
