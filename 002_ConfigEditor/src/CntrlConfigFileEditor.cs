@@ -428,7 +428,10 @@ namespace ConfigEditor
             // When controls have valide content all 
             // controls needs to be refreshed
             //*************************************************************
-            m_config_editor.OnContentsSaved();
+            if (String.Equals(file_path, txt_file_location.Text, StringComparison.OrdinalIgnoreCase))
+            {
+                m_config_editor.OnContentsSaved();
+            }
 
             return (true);
         }
