@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,6 +18,9 @@ public class ConfigEditorTests
 {
     [Fact]
     public void ChangeSavedAndReadBack() { InBin.Run(ChangeSavedAndReadBackBody); }
+
+    [Fact]
+    public void CloseIsCancelledWhenTheSaveFails() { InBin.Run(CloseIsCancelledWhenTheSaveFailsBody); }
 
     [Fact]
     public void EmptyConfigurationNameIsAnErrorShippedFileIsClean() { InBin.Run(EmptyConfigurationNameBody); }
@@ -83,6 +88,49 @@ public class ConfigEditorTests
         finally
         {
             File.Delete(path);
+        }
+    }
+
+    static void CloseIsCancelledWhenTheSaveFailsBody()
+    {
+        string path = CopyOfShippedConfig();
+        try
+        {
+            using (Form form = new Form())
+            {
+                CntrlConfigFileEditor_2 editor = Open(form, path);
+                TreeView tree = (TreeView)Find(editor, "m_tree_view");
+                tree.SelectedNode = FindNode(tree.Nodes, "Common folders");
+                Find(Find(editor, "m_LogDir"), "m_txt_path").Text = "/tmp/PDFServer/Log2";
+                form.ValidateChildren();
+                // A folder where the file was makes the write fail.
+                File.Delete(path);
+                Directory.CreateDirectory(path);
+                // Yes to "Would you like to save your changes?", then the write's message is closed.
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
+                answer.Interval = 200;
+                answer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        Button yes = TicketEditorTests.All(box).OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                        if (yes != null)
+                            yes.PerformClick();
+                        else
+                            box.Close();
+                    }
+                };
+                answer.Start();
+                CancelEventArgs closing = new CancelEventArgs();
+                editor.MainForm_Closing(form, closing);
+                answer.Stop();
+                Assert.True(closing.Cancel);
+                Assert.True(editor.is_save_enabled());
+            }
+        }
+        finally
+        {
+            Directory.Delete(path);
         }
     }
 

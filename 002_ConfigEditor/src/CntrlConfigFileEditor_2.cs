@@ -84,6 +84,8 @@ namespace ConfigEditor
                     MessageBoxDefaultButton.Button1))
                 {
                     save(true);
+                    // Edits are still unsaved when the save was declined or the write failed.
+                    e.Cancel = m_config_editor.IsChanged;
                 }
             }
         }
