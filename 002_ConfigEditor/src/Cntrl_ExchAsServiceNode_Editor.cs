@@ -202,6 +202,7 @@ namespace ConfigEditor
         {
             // Controls are refreshed from the data after the profile is created; the new node is
             // selected only when one was returned.
+            UpdateData();
             TreeNode new_data_node = Data.CreateNewProfile();
             this.UpdateControls();
             if  (new_data_node != null)
