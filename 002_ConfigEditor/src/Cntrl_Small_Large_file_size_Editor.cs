@@ -107,9 +107,9 @@ namespace ConfigEditor
 
         internal override void UpdateControls()
         {
-            // A stored value outside Minimum..Maximum makes NumericUpDown throw
-            // ArgumentOutOfRangeException.
-            this.m_nud_small_large_file_size.Value = ((DataHolders.XmlIntHolder)Data.m_value).Value;
+            // A stored value outside Minimum..Maximum is clamped into the range, because
+            // NumericUpDown throws ArgumentOutOfRangeException for it.
+            this.m_nud_small_large_file_size.Value = Math.Min(Math.Max((decimal)((DataHolders.XmlIntHolder)Data.m_value).Value, this.m_nud_small_large_file_size.Minimum), this.m_nud_small_large_file_size.Maximum);
             this.m_chbx_on_of.Checked = Data.m_on.Value;
         }
 
