@@ -430,7 +430,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return ((int*)self)[1] != ((int*)_Right)[1];
+        return ((int*)self)[1] == ((int*)_Right)[1];
     }
 
     internal static unsafe uint MaxRkCount(std.TrivialAllocatorJ* self)
