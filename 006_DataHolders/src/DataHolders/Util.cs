@@ -31,9 +31,9 @@ namespace DataHolders
                 // matter, only names and values.
                 foreach (XmlAttribute cx in x1.Attributes)
                 {
-                    // Names are spliced into an XPath, so a prefixed name only resolves if the
-                    // document context can resolve that prefix.
-                    XmlNode cx2 = x2.SelectSingleNode("@" + cx.Name);
+                    // Names are looked up in the other node's attribute collection by qualified
+                    // name, which also covers namespace declarations.
+                    XmlNode cx2 = x2.Attributes[cx.Name];
                     if (cx2 == null) return false;
                     if (cx2.Value != cx.Value) return false;
                 }
