@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Xml;
 
@@ -263,11 +264,11 @@ namespace DataHolders
 				XmlNode node = m_xpath == "" ? m_xml_node : m_xml_node.SelectSingleNode(m_xpath);
 				if (node.NodeType == XmlNodeType.Element)
 				{
-					return Convert.ToDouble(node.InnerText);
+					return Convert.ToDouble(node.InnerText, CultureInfo.InvariantCulture);
 				}
 				else if (node.NodeType == XmlNodeType.Attribute)
 				{
-					return Convert.ToDouble(node.Value);
+					return Convert.ToDouble(node.Value, CultureInfo.InvariantCulture);
 				}
 				else
 				{
@@ -280,9 +281,9 @@ namespace DataHolders
 				XmlNode node = m_xpath == "" ? m_xml_node : m_xml_node.SelectSingleNode(m_xpath);
 
 				bool isChanged = false;
-				// Formatting here and parsing in the getter both follow the current culture, so
-				// text written under one decimal separator may not parse under another.
-				string double_string = value.ToString();
+				// Formatting here and parsing in the getter both use the invariant culture, so
+				// the text reads back the same whatever the current culture is.
+				string double_string = value.ToString(CultureInfo.InvariantCulture);
 				if (node.NodeType == XmlNodeType.Element)
 				{
 					// Change is detected on text, not number: stored "1.50" and a new 1.5 differ,
