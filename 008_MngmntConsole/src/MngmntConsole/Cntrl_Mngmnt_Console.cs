@@ -254,7 +254,7 @@ namespace MngmntConsole
 
                 ServiceController srvcController = new ServiceController("AbsolutePDFService");
 
-				ServiceControllerStatus prev_srvc_staus = srvcController.Status;
+				ServiceControllerStatus prev_srvc_staus = read_service_status(srvcController);
 				ServiceControllerStatus srvc_staus_orig = prev_srvc_staus;
 				Signal_Service_Status(prev_srvc_staus);
 
@@ -270,7 +270,7 @@ namespace MngmntConsole
 						break;
 					}
 					srvcController.Refresh();
-					prev_srvc_staus = srvcController.Status;
+					prev_srvc_staus = read_service_status(srvcController);
 					if (prev_garmenix2_process_state != garmenix2_process_state_orig)
 					{
 						Signal_GARMENIX2Application_Status(prev_garmenix2_process_state);
@@ -282,9 +282,22 @@ namespace MngmntConsole
 			}
 			catch (System.Exception ex)
 			{
-				// Any exception, including a service that is not installed, ends the monitor
-				// thread for the life of the control.
+				// Any other exception ends the monitor thread for the life of the control.
 				MessageBox.Show(this, ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+		}
+		/// <summary>
+		/// A service that is not installed is reported as Stopped.
+		/// </summary>
+		private static ServiceControllerStatus read_service_status(ServiceController ctrl)
+		{
+			try
+			{
+				return ctrl.Status;
+			}
+			catch (System.InvalidOperationException)
+			{
+				return ServiceControllerStatus.Stopped;
 			}
 		}
 		private Context Context
