@@ -146,6 +146,16 @@ namespace MngmntConsole
 
 							return;
 						}
+					case MessageType.message_action_removed:
+						{
+							if (msg_action_data == null)
+								return;
+
+							TreeNode.Nodes.Remove(msg_action_data.TreeNode);
+							m_messages.Remove(msg_action_data.ObjectID);
+							return;
+						}
+					case MessageType.message_action_added:
 					case MessageType.message_action_response:
 
 						{
