@@ -217,8 +217,8 @@ namespace MngmntConsole
             public void On_DataBus_Message_Mesaage_File_Actions(Message msg, XmlDocument msg_data)
             {
                 MessageActionData msg_action = null;
-                // Profile_Reset skips the id lookup, so msg_action stays null for it and the reset
-                // falls through to the default branch.
+                // Profile_Reset skips the id lookup, so msg_action stays null for it; the reset
+                // clears all tracked messages below.
                 if (msg.m_msg_type != Common.MessageType.Profile_Reset)
                 {
                     XmlLongHolder m_object_id_holde = new XmlLongHolder(msg_data, "/descendant::" + Common.xml_tag_msg_action_id);
@@ -311,8 +311,16 @@ namespace MngmntConsole
                             }
                         }
                         break;
-                    // Any other type reaching here, including Profile_Reset and
-                    // new_message_recived as routed by the outer node, shows a warning box.
+                    case Common.MessageType.Profile_Reset:
+                        {
+                            m_messages.Clear();
+                            this.TreeNode.Nodes.Clear();
+                        }
+                        break;
+                    // A new message gets its entry when its first state update arrives.
+                    case Common.MessageType.new_message_recived:
+                        break;
+                    // Any other type reaching here shows a warning box.
                     default:
                         {
                             MessageBox.Show(" Exchange On_DataBus_Message No handler for  :" + msg.m_msg_type.ToString(), "Warning");
