@@ -145,6 +145,7 @@ namespace MngmntConsole
 
 							return;
 						}
+					case MessageType.message_action_added:
 					case MessageType.message_action_response:
 
 						{
@@ -197,6 +198,16 @@ namespace MngmntConsole
 							m_messages.Add(new_msg_action_data.ObjectID, new_msg_action_data);
 							TreeNode.Nodes.Add(new_msg_action_data.TreeNode);
 
+							return;
+						}
+
+					case MessageType.message_action_removed:
+						{
+							if (msg_action_data != null)
+							{
+								TreeNode.Nodes.Remove(msg_action_data.TreeNode);
+								m_messages.Remove(msg_action_data.ObjectID);
+							}
 							return;
 						}
 
