@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using TicketEditor;
 using Xunit;
 
@@ -34,6 +35,18 @@ public class TicketEditorTests
         InBin.Run(NewConversionTicket, 120, CommandLine("Conversion", dir, "New"));
         Assert.Equal(Path.Combine(dir, "ticket.tikd"), File.ReadAllText(Path.Combine(dir, "handback.txt")).Trim());
         InBin.Run(OpenConversionTicket, 120, CommandLine("Conversion", dir, "Open"));
+
+        // A Word ticket written without the horizontal gap is saved with the Standard gap.
+        string ticket = Path.Combine(dir, "ticket.tikd");
+        XmlDocument doc = new XmlDocument();
+        doc.Load(ticket);
+        XmlNode gap = doc.SelectSingleNode("//" + Common.xml_tag_tic_Horizontal_Gap);
+        gap.ParentNode.RemoveChild(gap);
+        doc.SelectSingleNode("//ConversionVariant").InnerText = "WordStand";
+        doc.Save(ticket);
+        InBin.Run(SaveConversionTicket, 120, CommandLine("Conversion", dir, "Open"));
+        doc.Load(ticket);
+        Assert.Equal(Common.Horizontal_Gap_To_DEFAULT_CONVERSION_FACTOR_DX(0).ToString(), doc.SelectSingleNode("//" + Common.xml_tag_tic_Horizontal_Gap).InnerText);
         Directory.Delete(dir, true);
     }
 
@@ -76,6 +89,22 @@ public class TicketEditorTests
             Find<Button>(form, "Close").PerformClick();
         }));
         Assert.Equal("OpenOfficeODS", variant);
+    }
+
+    static void SaveConversionTicket()
+    {
+        Assert.Empty(Show(Ticket("tikd"), form =>
+        {
+            // The form's timer enables Save once the editor's data differs from the file.
+            Button save = Find<Button>(form, "Save");
+            for (int i = 0; i < 100 && !save.Enabled; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            save.PerformClick();
+            Find<Button>(form, "Close").PerformClick();
+        }));
     }
 
     static void NewLimitationTicket()

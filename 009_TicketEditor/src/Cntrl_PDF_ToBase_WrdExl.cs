@@ -110,8 +110,8 @@ namespace TicketEditor
                 { m_chbx_Eliminate_Repeated_Asterisk.Checked = m_Eliminate_Repeated_Asterisk.Value != 0; }
             else
                 { m_chbx_Eliminate_Repeated_Asterisk.Checked = false; }
-            // The conversion in Common yields a level from 0 to 2. An absent tag clears all three
-            // buttons. Any other level leaves them as they were.
+            // The conversion in Common yields a level from 0 to 2. An absent tag loads as
+            // Standard. Any other level leaves them as they were.
             if (m_Horizontal_Gap.Exist)
             {
                 switch (Common.DEFAULT_CONVERSION_FACTOR_DX_To_Horizontal_Gap(m_Horizontal_Gap.Value))
@@ -123,7 +123,7 @@ namespace TicketEditor
                 }
             }
             else
-            { m_rbtn_Horizontal_Gap_standart.Checked = false; m_rbtn_Horizontal_Gap_smaller.Checked = false; m_rbtn_Horizontal_Gap_smallest.Checked = false; }
+            { m_rbtn_Horizontal_Gap_standart.Checked = true; m_rbtn_Horizontal_Gap_smaller.Checked = false; m_rbtn_Horizontal_Gap_smallest.Checked = false; }
             if (m_OCR_engine_usage.Exist)
                 {
                     // Stored 1 maps to index 0 (Smart). Stored 2 and 3 map to the same index.
@@ -163,7 +163,9 @@ namespace TicketEditor
             m_ForExcelOnly.Value = m_chbx_ForAllConversions_OR_ForExcelOnly.Checked ? 0 : 1;
             m_RetainProblemFont.Value = m_RetainProblemFontChk.Checked ? 1 : 0;
             m_Eliminate_Repeated_Asterisk.Value = m_chbx_Eliminate_Repeated_Asterisk.Checked ? 1 : 0;
-            // One gap button must be checked, otherwise saving throws.
+            // One gap button must be checked, otherwise saving throws. An absent tag is added
+            // first, so the holder has a node to write.
+            DataHolders.Util.CreateOrFindXmlNode(m_XmlNodeParameters, Common.xml_tag_tic_Horizontal_Gap);
             if (m_rbtn_Horizontal_Gap_standart.Checked)
                 { m_Horizontal_Gap.Value = Common.Horizontal_Gap_To_DEFAULT_CONVERSION_FACTOR_DX(0); }
             else if (m_rbtn_Horizontal_Gap_smaller.Checked)
