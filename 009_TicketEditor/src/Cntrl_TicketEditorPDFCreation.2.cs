@@ -116,7 +116,10 @@ namespace TicketEditor
 		private void	Load_Security()
 		{
 			m_Security_chbx_Secure_PDF.Checked = m_Options.Get_Security_SecurePDF();
-			m_Security_rbtn_128bit.Checked = m_Options.Get_Security_Use128bitKey();
+			bool	use_128bit = m_Options.Get_Security_Use128bitKey();
+
+			m_Security_rbtn_128bit.Checked = use_128bit;
+			m_Security_rbtn_40bit.Checked = !use_128bit;
 			m_Security_txt_Open_password.Text = m_Options.Get_Security_PasswordOpen();
 			m_Security_txt_Change_password.Text = m_Options.Get_Security_PasswordChange();
 			m_Security_chbx_Allow_printing.Checked = m_Options.Get_Security_AllowPrint();
@@ -357,8 +360,12 @@ namespace TicketEditor
 
 			if ( DialogResult.OK == save_dlg.ShowDialog() )
 			{
-				// SaveToFile can return without saving when validation fails, yet this still
-				// returns true.
+				// Validation runs first so that a failed check reports that nothing was saved.
+				if ( !ValidateOptions() )
+				{
+					return false;
+				}
+
 				SaveToFile( save_dlg.FileName );
 
 				return true;
