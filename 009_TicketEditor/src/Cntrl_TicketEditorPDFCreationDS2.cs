@@ -547,7 +547,6 @@ namespace TicketEditor
 			bool encrypted = false;
 			bool is128bit = false;
 			bool bEn = false;
-			if (!bCommandManaged)
 			{
 				encrypted = m_Security_chbx_Secure_PDF.Checked;
 				// Permissions are enabled only when encryption is on and at least one password has
@@ -580,8 +579,11 @@ namespace TicketEditor
 			m_Security_chbx_Allow_filling_forms.Enabled = is128bit;
 			m_Security_chbx_Allow_assemblying_document.Enabled = is128bit;
 
-			m_chbx_require_password.Checked = encrypted;
-			m_chbx_require_premission.Checked = encrypted;
+			if (!bCommandManaged)
+			{
+				m_chbx_require_password.Checked = encrypted;
+				m_chbx_require_premission.Checked = encrypted;
+			}
 		}
 
 		private void UpdateControls_Page()
