@@ -76,12 +76,13 @@ namespace TicketEditor
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            ConversionTypeGroup other = obj as ConversionTypeGroup;
+            return !ReferenceEquals(other, null) && other.m_value == m_value;
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return m_value.GetHashCode();
         }
 
         /// <summary>
@@ -89,6 +90,10 @@ namespace TicketEditor
         /// </summary>
         public static bool operator ==(ConversionTypeGroup a, ConversionTypeGroup b)
         {
+            if (ReferenceEquals(a, b))
+                return true;
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null))
+                return false;
             return a.m_value == b.m_value;
         }
 
