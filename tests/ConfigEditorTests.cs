@@ -39,6 +39,12 @@ public class ConfigEditorTests
                 // The console validates its children to write the editors back before it saves.
                 form.ValidateChildren();
                 Assert.True(editor.is_save_enabled());
+                // Save as writes a backup copy; the edit still waits to be saved into the opened file.
+                string backup = path + ".bak";
+                typeof(CntrlConfigFileEditor_2).GetMethod("SaveConfigToFile", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(editor, new object[] { backup });
+                File.Delete(backup);
+                Assert.True(editor.is_save_enabled());
                 editor.save(false);
                 Assert.False(editor.is_save_enabled());
             }

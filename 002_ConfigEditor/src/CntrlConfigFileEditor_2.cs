@@ -216,8 +216,12 @@ namespace ConfigEditor
                 return false;
             }
 
-            // The editor is told only after a successful write.
-            m_config_editor.OnContentsSaved ();
+            // The editor is told only after a successful write to the opened file; a backup copy
+            // leaves the edits unsaved.
+            if (String.Equals(file_path, txt_file_location.Text, StringComparison.OrdinalIgnoreCase))
+            {
+                m_config_editor.OnContentsSaved ();
+            }
             return true;
         }
 
