@@ -85,6 +85,10 @@ public class CreationTicketTests
             Assert.Equal(new[] { "Text, Text [DRAFT]" }, Find<ListBox>(editor, "m_Wmrk_list_Watermarks").Items.Cast<string>());
             Assert.Equal("DRAFT", Find<TextBox>(editor, "m_Wmrk_txt_Text").Text);
 
+            // New, as the File menu does: the same editor goes back to the 40-bit default, unchanged.
+            editor.Open_FromFile(null);
+            Assert.True(Find<RadioButton>(editor, "m_Security_rbtn_40bit").Checked);
+            Assert.False(editor.IsChanged());
             Find<ListBox>(editor, "m_Lbx_creation_panels").SelectedIndex = 1;
             Find<CheckBox>(editor, "m_Security_chbx_Allow_printing").Checked = false;
             Assert.True(editor.IsChanged());

@@ -240,7 +240,9 @@ namespace TicketEditor
 		private void Load_Security()
 		{
 			m_Security_chbx_Secure_PDF.Checked					= m_Options.Get_Security_SecurePDF();
-			m_Security_rbtn_128bit.Checked						= m_Options.Get_Security_Use128bitKey();
+			bool use_128bit = m_Options.Get_Security_Use128bitKey();
+			m_Security_rbtn_128bit.Checked						= use_128bit;
+			m_Security_rbtn_40bit.Checked						= !use_128bit;
 			m_Security_txt_Open_password.Text					= m_Options.Get_Security_PasswordOpen();
 			m_Security_txt_Change_password.Text					= m_Options.Get_Security_PasswordChange();
 			m_Security_chbx_Allow_printing.Checked				= m_Options.Get_Security_AllowPrint();
@@ -475,8 +477,11 @@ namespace TicketEditor
 			// Show SaveAs dialog
 			if (DialogResult.OK == save_dlg.ShowDialog())
 			{
-				// SaveToFile can still return without writing when validation fails, yet this
-				// method returns true whenever the dialog was confirmed.
+				// Validation runs first so that a failed check reports that nothing was saved.
+				if (!ValidateOptions())
+				{
+					return false;
+				}
 				SaveToFile(save_dlg.FileName);
 				return true;
 			}
