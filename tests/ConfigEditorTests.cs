@@ -32,12 +32,7 @@ public class ConfigEditorTests
         {
             using (Form form = new Form())
             {
-                CntrlConfigFileEditor_2 editor = Open(form, path);
-                TreeView tree = (TreeView)Find(editor, "m_tree_view");
-                tree.SelectedNode = FindNode(tree.Nodes, "Common folders");
-                Find(Find(editor, "m_LogDir"), "m_txt_path").Text = "/tmp/PDFServer/Log2";
-                // The console validates its children to write the editors back before it saves.
-                form.ValidateChildren();
+                CntrlConfigFileEditor_2 editor = OpenAndEditLogFolder(form, path);
                 Assert.True(editor.is_save_enabled());
                 // Save as writes a backup copy; the edit still waits to be saved into the opened file.
                 string backup = path + ".bak";
@@ -104,11 +99,7 @@ public class ConfigEditorTests
         {
             using (Form form = new Form())
             {
-                CntrlConfigFileEditor_2 editor = Open(form, path);
-                TreeView tree = (TreeView)Find(editor, "m_tree_view");
-                tree.SelectedNode = FindNode(tree.Nodes, "Common folders");
-                Find(Find(editor, "m_LogDir"), "m_txt_path").Text = "/tmp/PDFServer/Log2";
-                form.ValidateChildren();
+                CntrlConfigFileEditor_2 editor = OpenAndEditLogFolder(form, path);
                 // A folder where the file was makes the write fail.
                 File.Delete(path);
                 Directory.CreateDirectory(path);
@@ -161,6 +152,17 @@ public class ConfigEditorTests
         dialog.FileName = path;
         editor.discard_changes();
         Assert.True(editor.is_cfg_file_loaded());
+        return editor;
+    }
+
+    static CntrlConfigFileEditor_2 OpenAndEditLogFolder(Form form, string path)
+    {
+        CntrlConfigFileEditor_2 editor = Open(form, path);
+        TreeView tree = (TreeView)Find(editor, "m_tree_view");
+        tree.SelectedNode = FindNode(tree.Nodes, "Common folders");
+        Find(Find(editor, "m_LogDir"), "m_txt_path").Text = "/tmp/PDFServer/Log2";
+        // The console validates its children to write the editors back before it saves.
+        form.ValidateChildren();
         return editor;
     }
 
