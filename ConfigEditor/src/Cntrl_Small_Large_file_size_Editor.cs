@@ -109,7 +109,7 @@ namespace ConfigEditor
         {
             // A stored value outside Minimum..Maximum is clamped into the range, because
             // NumericUpDown throws ArgumentOutOfRangeException for it.
-            this.m_nud_small_large_file_size.Value = Math.Min(Math.Max((decimal)((DataHolders.XmlIntHolder)Data.m_value).Value, this.m_nud_small_large_file_size.Minimum), this.m_nud_small_large_file_size.Maximum);
+            this.m_nud_small_large_file_size.Value = Math.Min(Math.Max(((DataHolders.XmlIntHolder)Data.m_value).Value, this.m_nud_small_large_file_size.Minimum), this.m_nud_small_large_file_size.Maximum);
             this.m_chbx_on_of.Checked = Data.m_on.Value;
         }
 

@@ -483,7 +483,6 @@ namespace MngmntConsole
                     ServiceController ctrl = new ServiceController("AbsolutePDFService");
 					try
 					{
-						ServiceControllerStatus s = ctrl.Status;
 						if (ctrl.Status != ServiceControllerStatus.Running)
 							error_2 = "Service is not Running.";
 						else
