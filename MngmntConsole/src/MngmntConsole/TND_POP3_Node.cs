@@ -203,11 +203,11 @@ namespace MngmntConsole
 
 					case MessageType.message_action_removed:
 						{
-							if (msg_action_data != null)
-							{
-								TreeNode.Nodes.Remove(msg_action_data.TreeNode);
-								m_messages.Remove(msg_action_data.ObjectID);
-							}
+							if (msg_action_data == null)
+								return;
+
+							TreeNode.Nodes.Remove(msg_action_data.TreeNode);
+							m_messages.Remove(msg_action_data.ObjectID);
 							return;
 						}
 
