@@ -177,6 +177,33 @@ public class ConfigEditorMailTests
     }
 
     [Fact]
+    public void ExchangeProfileThatIsOnWithoutNameIsAnError()
+    {
+        InBin.Run(ExchangeProfileWithoutNameBody);
+    }
+
+    static void ExchangeProfileWithoutNameBody()
+    {
+        string cfg;
+        CntrlConfigFileEditor_2 fe = Open(out cfg);
+        CntrlConfigEditor ce = (CntrlConfigEditor)Get(fe, "m_config_editor");
+
+        object exchange = Select(ce, "TreeNodeData_ExchAsService");
+        Check(exchange, "m_cbox_node_on_off");
+        Click(exchange, "m_btn_new_profile");
+        // The profile editor is the POP3 one; its controls are found by name.
+        Control profile = (Control)Get(ce, "m_bound_editor");
+        ((CheckBox)profile.Controls["m_chkbox_on"]).Checked = true;
+        profile.Controls["m_txt_name"].Text = "";
+        Call(profile, "UpdateData");
+
+        Call(ce, "ValidateContents");
+        Assert.Contains(((System.Collections.IEnumerable)Get(ce, "m_validation_results")).Cast<Validation.ValidationResult>(),
+            r => r.Owner.GetType().Name == "TreeNodeData_ExchAsService_MailProfile" && r.IsErrors);
+        File.Delete(cfg);
+    }
+
+    [Fact]
     public void ValidationRejectsFileWithoutCurrentConfiguration()
     {
         InBin.Run(ValidationRejectsBody);

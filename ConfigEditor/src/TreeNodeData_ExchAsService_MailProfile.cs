@@ -112,6 +112,10 @@ namespace ConfigEditor
     }
     protected override bool ValidateImpl()
     {
+      this.m_name.IsValid(m_validating_results);
+      this.m_scan_interval.IsValid(m_validating_results);
+      this.m_resend_interval.IsValid(m_validating_results);
+      this.m_resend_attemts_count.IsValid(m_validating_results);
       return this.m_validating_results.IsEmpty && base.ValidateImpl();
     }
     public override CntrlConfigElmEditorBase Editor { get { return m_editor; } }
